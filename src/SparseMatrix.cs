@@ -58,12 +58,6 @@ public class SparseMatrix : Matrix
             this.Val = null;
             this.Nnz = 0;
         }
-
-        // These assignments run after both branches and replace whatever the sort produced with
-        // the caller's own arrays.
-        this.Subi = subi_;
-        this.Subj = subj_;
-        this.Val = val_;
     }
 
     /// <summary>
