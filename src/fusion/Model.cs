@@ -659,7 +659,7 @@ private Constraint Constraint_(string name, Expression expr, PSDDomain dom)
         if (bfix == null)
             bfix = new double[e.Ptrb.Length-1];
 
-        return Sdptrilcon(name, n,m, e.Ptrb, e.Inst, inst,
+        return Sdptrilcon(name, n,m, e.Ptrb, e.Inst ?? Tools.Range(e.Ptrb.LongLength-1), inst,
                           e.Subj, e.Cof, bfix, e.X);
     }
     // This key builds no constraint and returns null.
@@ -1585,8 +1585,8 @@ private Variable Ranged_variable(string name, Set shp,
       {
          int rng_dimn = (int)Shape.Size;
          int rng_pos = 0;
-         // The task columns, bounds and names are created only when sparse is true.
-         if (sparse)
+         // The task columns, bounds and names are created only when sparse is false.
+         if (!sparse)
          {
            rng_pos  = Task_append_var(rng_dimn);
            Natvarmap_ensure(rng_dimn);
@@ -1597,7 +1597,7 @@ private Variable Ranged_variable(string name, Set shp,
            for (long i = rng_dimn, i1 = 0L; i1 < i; ++i1)
            {
                lb[i1] = dom.Get_lb_item(i1);
-               ub[i1] = dom.Get_lb_item(i1);
+               ub[i1] = dom.Get_ub_item(i1);
            }
            Task_var_putboundslice_ra(rng_pos,rng_pos+rng_dimn,lb,ub);
 

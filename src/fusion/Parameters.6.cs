@@ -4,7 +4,7 @@ namespace evnerel.fusion {
   /// <summary>
   /// Holds no state; the parameterless constructor is its only member.
   /// </summary>
-  public class Parameters { 
+  public partial class Parameters { 
     public Parameters () {}  
   }
 }
