@@ -42,6 +42,33 @@ public class TaskDataTests
   }
 
   [Fact]
+  public void LinearTaskOptimizes()
+  {
+    // maximize 3x + 2y + z/2 subject to x + y <= 4, x + 3y <= 6, z = 1 - x, 0 <= x, y; z free.
+    using var env = new Env();
+    using var t = NewTask(env, 3, 3);
+    t.putvarboundslice(0, 3, new[] { boundkey.lo, boundkey.lo, boundkey.fr }, new[] { 0.0, 0, 0 }, new[] { 0.0, 0, 0 });
+    t.putconboundslice(0, 3, new[] { boundkey.up, boundkey.up, boundkey.fx }, new[] { 0.0, 0, 1 }, new[] { 4.0, 6, 1 });
+    t.putarow(0, new[] { 0, 1 }, new[] { 1.0, 1.0 });
+    t.putacol(1, new[] { 0, 1 }, new[] { 1.0, 3.0 });
+    t.putaij(1, 0, 1.0);
+    t.putaijlist(new[] { 2, 2 }, new[] { 0, 2 }, new[] { 1.0, 1.0 });
+    t.putclist(new[] { 0, 1, 2 }, new[] { 3.0, 2.0, 0.5 });
+    t.putobjsense(objsense.maximize);
+    t.optimize();
+    Assert.True(t.solutiondef(soltype.bas));
+    Assert.False(t.solutiondef(soltype.itr));
+    double[] xx = new double[3], y = new double[3];
+    t.getsolution(soltype.bas, out prosta ps, out solsta ss, null, null, null, null, xx, y, null, null, null, null, null);
+    Assert.Equal((prosta.prim_and_dual_feas, solsta.optimal), (ps, ss));
+    Assert.Equal(4.0, xx[0], 9);
+    Assert.Equal(-3.0, xx[2], 9);
+    Assert.Equal(10.5, t.getprimalobj(soltype.bas), 9);
+    Assert.Equal(10.5, t.getdualobj(soltype.bas), 9);
+    Assert.Equal(rescode.err_index_is_too_large, Assert.Throws<Error>(() => t.getprimalobj((soltype)3)).Code);
+  }
+
+  [Fact]
   public void SemidefiniteDataReadsBack()
   {
     using var env = new Env();

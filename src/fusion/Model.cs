@@ -320,12 +320,13 @@ private Constraint Sdptrilcon(string name,
           int[] gr = new int[1],
                 gc = new int[1];
           double[] gv = new double[1];
-          gv[0] = -1.0;
 
           for (int k1 = 0, k1size = n; k1 < k1size; ++k1)
             for (int k2 = 0, k2size = k1+1; k2 < k2size; ++k2)
             {
               gr[0] = k1; gc[0] = k2;
+              // An off-diagonal entry counts twice in the inner product, so it is stored halved.
+              gv[0] = (k1 == k2) ? -1.0 : -0.5;
 
               int matid = Task_append_barmatrix(n,gr,gc,gv);
               for (int k = 0, ksize = m; k < ksize; ++k)

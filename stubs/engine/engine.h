@@ -59,9 +59,8 @@ struct Task {
 void logline(Task *t, const char *fmt, ...);
 /* Dense n x n (row-major) matrix of a weighted sum of stored symmetric matrices. */
 std::vector<double> expand(const Task *t, const Wsum &w, int n);
-/* From the row duals y and the primal x: xc, reduced costs, slc/suc/slx/sux/snx split by the
-   bounds present, and both objective values. barterm(j) gives sum_i y_i <bara_ij, barx_j>-free
-   part subtracted by the caller for semidefinite terms. */
+/* From x, barx and the row duals y: xc, reduced costs, slc/suc/slx/sux/snx split by the bounds
+   present, bars, and both objective values. */
 void finish_solution(Task *t, Solution &s);
 int solve_glpk(Task *t);
 int solve_sdpa(Task *t);

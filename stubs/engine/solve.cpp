@@ -14,13 +14,23 @@ static void split(int bk, double d, double &sl, double &su)
   else if (bk != BK_FR) { if (d >= 0) sl = d; else su = -d; }
 }
 
+/* <A, X> for a dense symmetric A and X's lower triangle stored column by column. */
+static double dot(const std::vector<double> &a, const std::vector<double> &x, int n)
+{
+  double r = 0;
+  size_t k = 0;
+  for (int c = 0; c < n; ++c)
+    for (int l = c; l < n; ++l, ++k) r += (l == c ? 1 : 2) * a[(size_t)l * n + c] * x[k];
+  return r;
+}
+
 void finish_solution(Task *t, Solution &s)
 {
   size_t m = t->cbk.size(), n = t->vbk.size();
   std::vector<bool> member(n, false);
   for (auto &c : t->cones) for (int j : c.mem) member[j] = true;
   s.xc.assign(m, 0); s.slc.assign(m, 0); s.suc.assign(m, 0);
-  s.slx.assign(n, 0); s.sux.assign(n, 0); s.snx.assign(n, 0);
+  s.slx.assign(n, 0); s.sux.assign(n, 0); s.snx.assign(n, 0); s.bars.clear();
   std::vector<double> d(t->c);
   s.pobj = t->cfix; s.dobj = t->cfix;
   for (size_t j = 0; j < n; ++j) s.pobj += t->c[j] * s.xx[j];
@@ -28,6 +38,26 @@ void finish_solution(Task *t, Solution &s)
     for (auto &e : t->rows[i]) { s.xc[i] += e.second * s.xx[e.first]; d[e.first] -= e.second * s.y[i]; }
     split(t->cbk[i], s.y[i], s.slc[i], s.suc[i]);
     s.dobj += s.slc[i] * t->cbl[i] - s.suc[i] * t->cbu[i];
+  }
+  /* Semidefinite terms: xc and pobj gain <bara_ij, barx_j> and <barc_j, barx_j>, and
+     bars_j = barc_j - sum_i y_i bara_ij. */
+  for (size_t j = 0; j < s.barx.size(); ++j) {
+    int nb = t->bardim[j];
+    std::vector<double> bars((size_t)nb * nb, 0.0);
+    auto pc = t->barc.find((int)j);
+    if (pc != t->barc.end()) {
+      bars = expand(t, pc->second, nb);
+      s.pobj += dot(bars, s.barx[j], nb);
+    }
+    for (auto &e : t->bara) {
+      if (e.first.second != (int)j) continue;
+      std::vector<double> a = expand(t, e.second, nb);
+      s.xc[e.first.first] += dot(a, s.barx[j], nb);
+      for (size_t k = 0; k < a.size(); ++k) bars[k] -= s.y[e.first.first] * a[k];
+    }
+    s.bars.push_back(std::vector<double>());
+    for (int c = 0; c < nb; ++c)
+      for (int r = c; r < nb; ++r) s.bars[j].push_back(bars[(size_t)r * nb + c]);
   }
   for (size_t j = 0; j < n; ++j) {
     if (member[j] && t->vbk[j] == BK_FR) { s.snx[j] = d[j]; continue; }
