@@ -3,6 +3,9 @@ using System.IO;
 using Xunit;
 using evnerel.fusion;
 
+// The solvers behind the stand-in engine and Console.SetOut are process-wide: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class SetTests
 {
   [Fact]

@@ -55,6 +55,15 @@ public class TaskDataTests
     t.putaijlist(new[] { 2, 2 }, new[] { 0, 2 }, new[] { 1.0, 1.0 });
     t.putclist(new[] { 0, 1, 2 }, new[] { 3.0, 2.0, 0.5 });
     t.putobjsense(objsense.maximize);
+    // An infeasible row and a column, appended and removed again, leave no trace.
+    t.appendcons(1);
+    t.appendvars(1);
+    t.putaij(3, 3, 1.0);
+    t.putaij(0, 3, 1.0);
+    t.putconboundslice(3, 4, new[] { boundkey.lo }, new[] { 100.0 }, new[] { 0.0 });
+    t.removecons(new[] { 3 });
+    t.removevars(new[] { 3 });
+    Assert.Equal((3, 3), (t.getnumcon(), t.getnumvar()));
     t.optimize();
     Assert.True(t.solutiondef(soltype.bas));
     Assert.False(t.solutiondef(soltype.itr));
