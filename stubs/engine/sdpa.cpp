@@ -173,6 +173,7 @@ int solve_sdpa(Task *t)
   p.setDisplay(NULL);
   p.setResultFile(NULL);
   p.setParameterType(SDPA::PARAMETER_DEFAULT);
+  /* With the default gap tolerance of 1e-7 SDPA often stops at pdFEAS on small problems. */
   p.setParameterEpsilonStar(1.0e-6);
   p.inputConstraintNumber(neq);
   p.inputBlockNumber(nsdp + (lpblock ? 1 : 0));
