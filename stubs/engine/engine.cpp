@@ -101,15 +101,17 @@ static int chktri(Task *t, int dim, int k, int l)
   return 0;
 }
 
+/* The semidefinite variable that a barc (j) or bara ((i,j)) key is on. */
+static int barvar(int j) { return j; }
+static int barvar(const std::pair<int, int> &ij) { return ij.second; }
+
 /* Nonzero lower-triangle entries of the expanded matrices, sorted by key, then k, then l. */
 template <class K>
 static void blocktriplets(const Task *t, const std::map<K, Wsum> &m, std::vector<std::pair<K, std::vector<double>>> *out, long long &count)
 {
   count = 0;
   for (auto &e : m) {
-    int j = (int)t->bardim.size();
-    if constexpr (std::is_same<K, int>::value) j = e.first; else j = e.first.second;
-    int n = t->bardim[j];
+    int n = t->bardim[barvar(e.first)];
     std::vector<double> d = expand(t, e.second, n);
     for (int k = 0; k < n; ++k)
       for (int l = 0; l <= k; ++l)
