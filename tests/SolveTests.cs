@@ -130,6 +130,32 @@ public class SolveTests
   }
 
   [Fact]
+  public void ConicCertificates()
+  {
+    // (t, a) in a cone with a = 1: minimizing -t is unbounded, and t <= -1 is infeasible.
+    foreach (bool unbounded in new[] { true, false })
+    {
+      using var m = new Model("cer");
+      Variable x = m.Variable("x", 2, Domain.InQCone());
+      m.Constraint(Expr.Mul(Rows(new[] { 0.0, 1.0 }), x), Domain.EqualsTo(1.0));
+      if (!unbounded) m.Constraint(Expr.Mul(Rows(new[] { 1.0, 0.0 }), x), Domain.LessThan(-1.0));
+      m.Objective(ObjectiveSense.Minimize, Expr.Mul(Rows(new[] { unbounded ? -1.0 : 0.0, 0.0 }), x));
+      m.Solve();
+      Assert.Equal(unbounded ? SolutionStatus.Certificate : SolutionStatus.Undefined, m.GetPrimalSolutionStatus());
+      Assert.Equal(unbounded ? SolutionStatus.Undefined : SolutionStatus.Certificate, m.GetDualSolutionStatus());
+    }
+    using var s = new Model("sdpcer");
+    Variable X = s.Variable("X", 2, Domain.InPSDCone());
+    Variable u = s.Variable("u", 1, Domain.GreaterThan(0.0));
+    s.Constraint(Expr.Mul(Rows(new[] { 0.0, 1.0, 0.0, 0.0 }), X), Domain.EqualsTo(0.0));
+    s.Objective(ObjectiveSense.Minimize, Expr.Mul(Rows(new[] { -1.0, 0.0, 0.0, 0.0 }), X));
+    s.AcceptedSolutionStatus(AccSolutionStatus.Certificate);
+    s.Solve();
+    Assert.Single(u.Level());
+    Assert.Equal(4, X.Level().Length);
+  }
+
+  [Fact]
   public void InformationAndLog()
   {
     using var m = new Model("log");

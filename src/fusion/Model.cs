@@ -2334,7 +2334,7 @@ Start Model::GetSolution (internal)
     }
     protected internal virtual double[][] GetSolution_barx(SolutionType which)
     {
-        return Get_sol_cache(which,false).Barx;
+        return Get_sol_cache(which,true).Barx;
     }
     protected internal virtual double[][] GetSolution_bars(SolutionType which)
     {

@@ -5,6 +5,9 @@
 #include "engine.h"
 #include <chrono>
 #include <cmath>
+#include <fcntl.h>
+#include <iostream>
+#include <unistd.h>
 #include <sdpa_call.h>
 #include <tuple>
 
@@ -62,15 +65,16 @@ Affine inner(const std::vector<double> &a, int b, int n)
   return r;
 }
 
+/* SDPA names its phases from the side that holds Y, where the task's primal is: "p" is the task's primal. */
 void status(Solution &s, SDPA::PhaseType ph)
 {
   switch (ph) {
   case SDPA::pdOPT: s.prosta = PRO_PRIM_AND_DUAL_FEAS; s.solsta = SOL_OPTIMAL; break;
-  case SDPA::dFEAS: s.prosta = PRO_PRIM_FEAS; s.solsta = SOL_PRIM_FEAS; break;
-  case SDPA::pFEAS: s.prosta = PRO_DUAL_FEAS; s.solsta = SOL_DUAL_FEAS; break;
+  case SDPA::pFEAS: s.prosta = PRO_PRIM_FEAS; s.solsta = SOL_PRIM_FEAS; break;
+  case SDPA::dFEAS: s.prosta = PRO_DUAL_FEAS; s.solsta = SOL_DUAL_FEAS; break;
   case SDPA::pdFEAS: s.prosta = PRO_PRIM_AND_DUAL_FEAS; s.solsta = SOL_PRIM_AND_DUAL_FEAS; break;
-  case SDPA::pFEAS_dINF: case SDPA::pUNBD: s.prosta = PRO_PRIM_INFEAS; s.solsta = SOL_PRIM_INFEAS_CER; break;
-  case SDPA::pINF_dFEAS: case SDPA::dUNBD: s.prosta = PRO_DUAL_INFEAS; s.solsta = SOL_DUAL_INFEAS_CER; break;
+  case SDPA::pFEAS_dINF: case SDPA::pUNBD: s.prosta = PRO_DUAL_INFEAS; s.solsta = SOL_DUAL_INFEAS_CER; break;
+  case SDPA::pINF_dFEAS: case SDPA::dUNBD: s.prosta = PRO_PRIM_INFEAS; s.solsta = SOL_PRIM_INFEAS_CER; break;
   default: s.prosta = PRO_UNKNOWN; s.solsta = SOL_UNKNOWN;
   }
 }
@@ -191,8 +195,14 @@ int solve_sdpa(Task *t)
   put(0, obj.f, sign);
   for (int k = 0; k < neq; ++k) { p.inputCVec(k + 1, -B.eq[k].c); put(k + 1, B.eq[k].f, 1); }
   p.initializeUpperTriangle();
+  /* SDPA writes some messages to standard output whatever its display; it is shut while SDPA solves. */
+  std::cout.flush(); fflush(stdout);
+  int out = dup(1), nul = open("/dev/null", O_WRONLY);
+  dup2(nul, 1); close(nul);
   p.initializeSolve();
   p.solve();
+  std::cout.flush(); fflush(stdout);
+  dup2(out, 1); close(out);
 
   std::vector<std::vector<double>> Y(nsdp + 1);
   for (int b = 1; b <= nsdp; ++b) Y[b].assign(p.getResultYMat(b), p.getResultYMat(b) + (size_t)B.sdpsize[b - 1] * B.sdpsize[b - 1]);
