@@ -24,9 +24,9 @@ internal class SolverInfo
     /// </summary>
     protected internal static bool getdouinf(string infname, out evnerel.dinfitem itm)
     {
-        // Array.BinarySearch uses the default string comparer. A negative result means the name
-        // was not found, and the order of the table must agree with that comparer.
-        int res = Array.BinarySearch(dinfnames, infname);
+        // The tables are in ordinal order, so the search compares ordinally. A negative result
+        // means the name was not found.
+        int res = Array.BinarySearch(dinfnames, infname, StringComparer.Ordinal);
 
         if (res >= 0)
         {
@@ -50,7 +50,7 @@ internal class SolverInfo
     /// </summary>
     protected internal static bool getintinf(string infname, out evnerel.iinfitem itm)
     {
-        int res = Array.BinarySearch(iinfnames, infname);
+        int res = Array.BinarySearch(iinfnames, infname, StringComparer.Ordinal);
 
         if (res >= 0)
         {
@@ -73,7 +73,7 @@ internal class SolverInfo
     /// </summary>
     protected internal static bool getlintinf(string infname, out evnerel.liinfitem itm)
     {
-        int res = Array.BinarySearch(liinfnames, infname);
+        int res = Array.BinarySearch(liinfnames, infname, StringComparer.Ordinal);
 
         if (res >= 0)
         {

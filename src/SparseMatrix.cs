@@ -103,6 +103,8 @@ public class SparseMatrix : Matrix
     {
         if (i < 0 || i >= Dimi || j < 0 || j >= Dimj)
             throw new IndexError("Index out if bounds");
+        if (Nnz == 0)
+            return 0.0;
 
         int left = 0;
         int right = this.Subi.Length;
@@ -158,7 +160,7 @@ public class SparseMatrix : Matrix
         // The result is dense and row-major, so entry (i, j) lands at i*Dimj + j. For example,
         // with Dimj = 4, entry (2, 1) goes to index 9. Positions with no entry stay 0.
         double[] dat = new double[Dimi * Dimj];
-        for (int i = 0, len = Subi.Length; i < len; ++i)
+        for (int i = 0, len = (int)Nnz; i < len; ++i)
             dat[Subi[i] * Dimj + Subj[i]] = Val[i];
 
         return dat;
@@ -186,7 +188,7 @@ public class SparseMatrix : Matrix
 
         _out.A("SparseMatrix(").A(Dimi).A(",").A(Dimj).A(", ");
 
-        if (Subi.Length > 0)
+        if (Nnz > 0)
         {
             _out.A("(").A(Subi[0]).A(",").A(Subj[0]).A(",").A(Val[0]).A(")");
 

@@ -13,6 +13,7 @@ namespace evnerel
       // Each call runs under a lock on this instance, so calls on one Task from several threads
       // take turns. Any other code that locks on the same object also waits.
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       // Native is read inside the lock, so every native call in the method uses the handle current
       // when the lock was taken.
@@ -30,13 +31,14 @@ namespace evnerel
       // str is cleared first, so it holds only the new text whatever it held before. The bytes are
       // decoded as UTF-8, and only after handle_res has seen the result code.
       str.Length = 0; str.Append(Utils.UTF8_to_String(str_));
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="prosta"> Problem status. </param>
     /// <param name="str"> String corresponding to the problem status. </param>
     public void prostatostr(prosta prosta, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.I1)] StringBuilder str)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       byte[]  str_          = null;
@@ -51,7 +53,7 @@ namespace evnerel
       handle_res(res);
       // str is emptied before the decoded text is appended, so earlier contents never remain.
       str.Length = 0; str.Append(Utils.UTF8_to_String(str_));
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>Commits all cached problem changes</summary>
     /// <remarks>
@@ -64,13 +66,14 @@ namespace evnerel
     public void commitchanges()
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // This takes the same lock as the edit methods, so it cannot interleave with an edit made on
       // another thread through this instance.
       res = MSK_XX_commitchanges(task);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Changes a single value in the coefficient matrix.
@@ -81,13 +84,14 @@ namespace evnerel
     public void putaij(int i, int j, double aij)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // i and j go to the native call as they are. The call's result code goes to handle_res
       // before the lock is released.
       res = MSK_XX_putaij(task, (i), (j), (aij));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Changes a list of values in the coefficient matrix.
@@ -98,21 +102,22 @@ namespace evnerel
     public void putaijlist(int[] subi, int[] subj, double[] valij)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       long    num = 0;
         { 
           bool dim_mismatch = false;
           if (subi != null) {
-            if (!dim_mismatch) num=subi.Length;
+            if (!dim_mismatch) { num=subi.Length; dim_mismatch = true; }
             else if (num != subi.Length) throw new ArrayLengthException("putaijlist64", "subi");
           }
           if (subj != null) {
-            if (!dim_mismatch) num=subj.Length;
+            if (!dim_mismatch) { num=subj.Length; dim_mismatch = true; }
             else if (num != subj.Length) throw new ArrayLengthException("putaijlist64", "subj");
           }
           if (valij != null) {
-            if (!dim_mismatch) num=valij.Length;
+            if (!dim_mismatch) { num=valij.Length; dim_mismatch = true; }
             else if (num != valij.Length) throw new ArrayLengthException("putaijlist64", "valij");
           }
         }
@@ -122,7 +127,7 @@ namespace evnerel
       if (valij == null) throw new NullArrayException("Array argument \"valij\" may not be null");
       res = MSK_XX_putaijlist64(task, (num), (subi), (subj), (valij));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Changes a list of values in the coefficient matrix.
@@ -134,6 +139,7 @@ namespace evnerel
     public void putaijlist(long num, int[] subi, int[] subj, double[] valij)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // A null array or one shorter than num throws ArrayLengthException. Arrays longer than num
@@ -154,7 +160,7 @@ namespace evnerel
       // after it, not putaijlist.
       res = MSK_XX_putaijlist64(task, (num), (subi), (subj), (valij));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="j"> Column index. </param>
     /// <param name="subj"> Row indexes of non-zero values in the column. </param>
@@ -163,17 +169,18 @@ namespace evnerel
       double[] valj)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       int     nzj_tmp_num  = 0;
         { 
           bool dim_mismatch = false;
           if (subj != null) {
-            if (!dim_mismatch) nzj_tmp_num=subj.Length;
+            if (!dim_mismatch) { nzj_tmp_num=subj.Length; dim_mismatch = true; }
             else if (nzj_tmp_num != subj.Length) throw new ArrayLengthException("putacol", "subj");
           }
           if (valj != null) {
-            if (!dim_mismatch) nzj_tmp_num=valj.Length;
+            if (!dim_mismatch) { nzj_tmp_num=valj.Length; dim_mismatch = true; }
             else if (nzj_tmp_num != valj.Length) throw new ArrayLengthException("putacol", "valj");
           }
         }
@@ -183,7 +190,7 @@ namespace evnerel
       if (valj == null) throw new NullArrayException("Array argument \"valj\" may not be null");
       res = MSK_XX_putacol(task, (j), (nzj_tmp_num), (subj), (valj));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="j"> Column index. </param>
     /// <param name="nzj"> Number of non-zeros in the column. </param>
@@ -193,6 +200,7 @@ namespace evnerel
       double[] valj)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // subj and valj need at least nzj entries each, and a null array fails this test. nzj is
@@ -207,7 +215,7 @@ namespace evnerel
       if (valj == null) throw new NullArrayException("Array argument \"valj\" may not be null");
       res = MSK_XX_putacol(task, (j), (nzj), (subj), (valj));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="i"> Row index. </param>
     /// <param name="subi"> Column indexes of non-zero values in the row. </param>
@@ -216,17 +224,18 @@ namespace evnerel
       double[] vali)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       int     nzi_tmp_num  = 0;
         { 
           bool dim_mismatch = false;
           if (subi != null) {
-            if (!dim_mismatch) nzi_tmp_num=subi.Length;
+            if (!dim_mismatch) { nzi_tmp_num=subi.Length; dim_mismatch = true; }
             else if (nzi_tmp_num != subi.Length) throw new ArrayLengthException("putarow", "subi");
           }
           if (vali != null) {
-            if (!dim_mismatch) nzi_tmp_num=vali.Length;
+            if (!dim_mismatch) { nzi_tmp_num=vali.Length; dim_mismatch = true; }
             else if (nzi_tmp_num != vali.Length) throw new ArrayLengthException("putarow", "vali");
           }
         }
@@ -235,7 +244,7 @@ namespace evnerel
       if (vali == null) throw new NullArrayException("Array argument \"vali\" may not be null");
       res = MSK_XX_putarow(task, (i), (nzi_tmp_num), (subi), (vali));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="i"> Row index. </param>
     /// <param name="nzi"> Number of non-zeros in the row. </param>
@@ -245,6 +254,7 @@ namespace evnerel
       double[] vali)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // subi and vali need at least nzi entries each, and a null array fails this test. nzi is
@@ -259,7 +269,7 @@ namespace evnerel
       if (vali == null) throw new NullArrayException("Array argument \"vali\" may not be null");
       res = MSK_XX_putarow(task, (i), (nzi), (subi), (vali));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="sub"> An array of row indexes. </param>
     /// <param name="ptrb"> Array of pointers to the first element in the rows. </param>
@@ -269,21 +279,22 @@ namespace evnerel
     public void putarowlist(int[] sub, long[] ptrb, long[] ptre, int[] asub, double[] aval)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       int     num_ = 0;
         { 
           bool dim_mismatch = false;
           if (sub != null) {
-            if (!dim_mismatch) num_=sub.Length;
+            if (!dim_mismatch) { num_=sub.Length; dim_mismatch = true; }
             else if (num_ != sub.Length) throw new ArrayLengthException("putarowlist64", "sub");
           }
           if (ptrb != null) {
-            if (!dim_mismatch) num_=ptrb.Length;
+            if (!dim_mismatch) { num_=ptrb.Length; dim_mismatch = true; }
             else if (num_ != ptrb.Length) throw new ArrayLengthException("putarowlist64", "ptrb");
           }
           if (ptre != null) {
-            if (!dim_mismatch) num_=ptre.Length;
+            if (!dim_mismatch) { num_=ptre.Length; dim_mismatch = true; }
             else if (num_ != ptre.Length) throw new ArrayLengthException("putarowlist64", "ptre");
           }
         }
@@ -298,7 +309,7 @@ namespace evnerel
       if (aval == null) throw new NullArrayException("Array argument \"aval\" may not be null");
       res = MSK_XX_putarowlist64(task, (num_), (sub), (ptrb), (ptre), (asub), (aval));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="num"> Number of rows in the list. </param>
     /// <param name="sub"> An array of row indexes. </param>
@@ -309,6 +320,7 @@ namespace evnerel
     public void putarowlist(int num, int[] sub, long[] ptrb, long[] ptre, int[] asub, double[] aval)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // sub, ptrb and ptre each need at least num entries, and a null array fails this same test.
@@ -330,7 +342,7 @@ namespace evnerel
       if (aval == null) throw new NullArrayException("Array argument \"aval\" may not be null");
       res = MSK_XX_putarowlist64(task, (num), (sub), (ptrb), (ptre), (asub), (aval));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="sub"> An array of column indexes. </param>
     /// <param name="ptrb"> Array of pointers to the first element in the columns. </param>
@@ -340,21 +352,22 @@ namespace evnerel
     public void putacollist(int[] sub, long[] ptrb, long[] ptre, int[] asub, double[] aval)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       int     num_ = 0;
         { 
           bool dim_mismatch = false;
           if (sub != null) {
-            if (!dim_mismatch) num_=sub.Length;
+            if (!dim_mismatch) { num_=sub.Length; dim_mismatch = true; }
             else if (num_ != sub.Length) throw new ArrayLengthException("putacollist64", "sub");
           }
           if (ptrb != null) {
-            if (!dim_mismatch) num_=ptrb.Length;
+            if (!dim_mismatch) { num_=ptrb.Length; dim_mismatch = true; }
             else if (num_ != ptrb.Length) throw new ArrayLengthException("putacollist64", "ptrb");
           }
           if (ptre != null) {
-            if (!dim_mismatch) num_=ptre.Length;
+            if (!dim_mismatch) { num_=ptre.Length; dim_mismatch = true; }
             else if (num_ != ptre.Length) throw new ArrayLengthException("putacollist64", "ptre");
           }
         }
@@ -368,7 +381,7 @@ namespace evnerel
       if (aval == null) throw new NullArrayException("Array argument \"aval\" may not be null");
       res = MSK_XX_putacollist64(task, (num_), (sub), (ptrb), (ptre), (asub), (aval));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="num"> Number of columns in the list. </param>
     /// <param name="sub"> An array of column indexes. </param>
@@ -379,6 +392,7 @@ namespace evnerel
     public void putacollist(int num, int[] sub, long[] ptrb, long[] ptre, int[] asub, double[] aval)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // sub, ptrb and ptre need at least num entries each. num is passed as given, so a longer
@@ -399,7 +413,7 @@ namespace evnerel
       if (aval == null) throw new NullArrayException("Array argument \"aval\" may not be null");
       res = MSK_XX_putacollist64(task, (num), (sub), (ptrb), (ptre), (asub), (aval));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Inputs a symmetric matrix \(\bar A_{ij}\) as a weighted sum of
@@ -412,17 +426,18 @@ namespace evnerel
     public void putbaraij(int i, int j, long[] sub, double[] weights)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       long    num = 0;
         { 
           bool dim_mismatch = false;
           if (sub != null) {
-            if (!dim_mismatch) num=sub.Length;
+            if (!dim_mismatch) { num=sub.Length; dim_mismatch = true; }
             else if (num != sub.Length) throw new ArrayLengthException("putbaraij", "sub");
           }
           if (weights != null) {
-            if (!dim_mismatch) num=weights.Length;
+            if (!dim_mismatch) { num=weights.Length; dim_mismatch = true; }
             else if (num != weights.Length) throw new ArrayLengthException("putbaraij", "weights");
           }
         }
@@ -432,7 +447,7 @@ namespace evnerel
       if (weights == null) throw new NullArrayException("Array argument \"weights\" may not be null");
       res = MSK_XX_putbaraij(task, (i), (j), (num), (sub), (weights));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains the number of non-zeros in \(\bar C\).
@@ -441,12 +456,13 @@ namespace evnerel
     public void getnumbarcnz(out long nz)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // Use this count to size idxj for getbarcsparsity, which demands at least this many entries.
       res = MSK_XX_getnumbarcnz(task, out nz);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains the number of non-zeros in \(\bar A\).
@@ -455,12 +471,13 @@ namespace evnerel
     public void getnumbaranz(out long nz)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       // getbarasparsity requires idxij to hold at least this many entries.
       res = MSK_XX_getnumbaranz(task, out nz);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains the sparsity pattern of \(\bar C\).
@@ -470,6 +487,7 @@ namespace evnerel
     public void getbarcsparsity(out long numnz, long[] idxj)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res          = rescode.ok;
       IntPtr     task         = Native;
       long       maxnumnz_tmp_num = 0;
@@ -489,7 +507,7 @@ namespace evnerel
       if (idxj != null) { idxj_tmp_num_1 = ((maxnumnz_tmp_num)); if ((idxj_tmp_num_1) > idxj.Length) throw new ArrayLengthException("getbarcsparsity", "idxj"); }
       res = MSK_XX_getbarcsparsity(task, (maxnumnz_tmp_num), out numnz, (idxj));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains the sparsity pattern of \(\bar A\).
@@ -499,6 +517,7 @@ namespace evnerel
     public void getbarasparsity(out long numnz, long[] idxij)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res         = rescode.ok;
       IntPtr     task        = Native;
       long       maxnumnz_tmp_num = 0;
@@ -514,7 +533,7 @@ namespace evnerel
       if (idxij != null) { idxij_tmp_num_1 = ((maxnumnz_tmp_num)); if ((idxij_tmp_num_1) > idxij.Length) throw new ArrayLengthException("getbarasparsity", "idxij"); }
       res = MSK_XX_getbarasparsity(task, (maxnumnz_tmp_num), out numnz, (idxij));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="idx">  Encoded index of non-zero element in \(C\). </param>
     /// <returns>
@@ -523,25 +542,27 @@ namespace evnerel
     public long getbarcidxinfo(long idx)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       long       tmp;
       // This count sizes sub and weights for getbarcidx on the same idx.
       res = MSK_XX_getbarcidxinfo(task, (idx), out tmp);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
       return (long) tmp;
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="idx">  Encoded index of non-zero element in \(C\). </param>
     /// <param name="num">  Number of terms in the weighted sum that forms the element. </param>
     public void getbarcidxinfo(long idx, out long num)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       res = MSK_XX_getbarcidxinfo(task, (idx), out num);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains information about a column in \(\bar C\).
@@ -551,11 +572,12 @@ namespace evnerel
     public void getbarcidxj(long idx, out int j)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       res = MSK_XX_getbarcidxj(task, (idx), out j);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains information about a column in \(\bar C\).
@@ -568,6 +590,7 @@ namespace evnerel
     public void getbarcidx(long idx, out int j, out long num, long[] sub, double[] weights)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res          = rescode.ok;
       IntPtr     task         = Native;
       long       maxnum_tmp_num = 0;
@@ -590,7 +613,7 @@ namespace evnerel
       // idx_ hold the same value, so the sizing query and the fetch refer to the same element.
       res = MSK_XX_getbarcidx(task, (idx), (maxnum_tmp_num), out j, out num, (sub), (weights));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="idx">  Encoded index of non-zero element in \(A\). </param>
     /// <returns>
@@ -599,25 +622,27 @@ namespace evnerel
     public long getbaraidxinfo(long idx)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       long       tmp;
       // This count sizes sub and weights for getbaraidx on the same idx.
       res = MSK_XX_getbaraidxinfo(task, (idx), out tmp);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
       return (long) tmp;
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="idx">  Encoded index of non-zero element in \(A\). </param>
     /// <param name="num">  Number of terms in the weighted sum that forms the element. </param>
     public void getbaraidxinfo(long idx, out long num)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       res = MSK_XX_getbaraidxinfo(task, (idx), out num);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains information about an element in \(A\).
@@ -628,11 +653,12 @@ namespace evnerel
     public void getbaraidxij(long idx, out int i, out int j)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       res = MSK_XX_getbaraidxij(task, (idx), out i, out j);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains information about an element in \(A\).
@@ -648,6 +674,7 @@ namespace evnerel
     public long getbaraidx(long idx, out int i, out int j, long[] sub, double[] weights)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       long       maxnum_tmp_num = 0;
@@ -670,8 +697,8 @@ namespace evnerel
       // overload delivers it through out num instead.
       res = MSK_XX_getbaraidx(task, (idx), (maxnum_tmp_num), out i, out j, out tmp, (sub), (weights));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
       return (long) tmp;
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains information about an element in \(A\).
@@ -685,6 +712,7 @@ namespace evnerel
     public void getbaraidx(long idx, out int i, out int j, out long num, long[] sub, double[] weights)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res          = rescode.ok;
       IntPtr     task         = Native;
       long       maxnum_tmp_num = 0;
@@ -704,7 +732,7 @@ namespace evnerel
       if (weights != null) { weights_tmp_num_1 = (maxnum_tmp_num); if ((weights_tmp_num_1) > weights.Length) throw new ArrayLengthException("getbaraidx", "weights"); }
       res = MSK_XX_getbaraidx(task, (idx), (maxnum_tmp_num), out i, out j, out num, (sub), (weights));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="num">Number of elements in the block that should be inputted.</param>
     /// <param name="subj">Symmetric matrix variable index.</param>
@@ -714,6 +742,7 @@ namespace evnerel
     public void putbarcblocktriplet(long num, int[] subj, int[] subk, int[] subl, double[] valjkl)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       long    subj_tmp_num_1 = 0;
@@ -733,7 +762,7 @@ namespace evnerel
       if (valjkl != null) { valjkl_tmp_num_1 = ((num)); if ((valjkl_tmp_num_1) > valjkl.Length) throw new ArrayLengthException("putbarcblocktriplet", "valjkl"); }
       res = MSK_XX_putbarcblocktriplet(task, (num), (subj), (subk), (subl), (valjkl));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <param name="num">Number of elements in the block that should be inputted.</param>
     /// <param name="subi">Constraint index.</param>
@@ -744,6 +773,7 @@ namespace evnerel
     public void putbarablocktriplet(long num, int[] subi, int[] subj, int[] subk, int[] subl, double[] valijkl)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode res          = rescode.ok;
       IntPtr  task         = Native;
       long    subi_tmp_num_1 = 0;
@@ -765,7 +795,7 @@ namespace evnerel
       if (valijkl != null) { valijkl_tmp_num_1 = ((num)); if ((valijkl_tmp_num_1) > valijkl.Length) throw new ArrayLengthException("putbarablocktriplet", "valijkl"); }
       res = MSK_XX_putbarablocktriplet(task, (num), (subi), (subj), (subk), (subl), (valijkl));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <returns>
     ///  The number of nonzero blocks in the \(\bar C\) matrix.
@@ -773,14 +803,15 @@ namespace evnerel
     public long getnumbarcblocktriplets()
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       long       tmp;
       // getbarcblocktriplet requires each of its four arrays to hold at least this many entries.
       res = MSK_XX_getnumbarcblocktriplets(task, out tmp);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
       return (long) tmp;
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains the number of nonzero blocks in the \(\bar C\) matrix.
@@ -789,13 +820,14 @@ namespace evnerel
     public void getnumbarcblocktriplets(out long num)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       // This makes the same native call as the returning overload; only the way the count is
       // delivered differs.
       res = MSK_XX_getnumbarcblocktriplets(task, out num);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Retrieves a block triplet from the \(\bar C\) matrix.
@@ -810,6 +842,7 @@ namespace evnerel
     public long getbarcblocktriplet(int[] subj, int[] subk, int[] subl, double[] valijkl)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res          = rescode.ok;
       IntPtr     task         = Native;
       long       num_tmp_num  = 0;
@@ -836,8 +869,8 @@ namespace evnerel
       if (valijkl != null) { valijkl_tmp_num_1 = (num_tmp_num); if ((valijkl_tmp_num_1) > valijkl.Length) throw new ArrayLengthException("getbarcblocktriplet", "valijkl"); }
       res = MSK_XX_getbarcblocktriplet(task, (num_tmp_num), out tmp, (subj), (subk), (subl), (valijkl));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
       return (long) tmp;
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Retrieves cblocktriplets of the \(\bar C\) matrix.
@@ -850,6 +883,7 @@ namespace evnerel
     public void getbarcblocktriplet(out long num, int[] subj, int[] subk, int[] subl, double[] valijkl)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res          = rescode.ok;
       IntPtr     task         = Native;
       long       num_tmp_num  = 0;
@@ -874,7 +908,7 @@ namespace evnerel
       if (valijkl != null) { valijkl_tmp_num_1 = (num_tmp_num); if ((valijkl_tmp_num_1) > valijkl.Length) throw new ArrayLengthException("getbarcblocktriplet", "valijkl"); }
       res = MSK_XX_getbarcblocktriplet(task, (num_tmp_num), out num, (subj), (subk), (subl), (valijkl));
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains the number of nonzero blocks in the \(A\) matrices.
@@ -885,14 +919,15 @@ namespace evnerel
     public long getnumbarablocktriplets()
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       long       tmp;
       // This makes the same native call as the out overload, with the count returned instead.
       res = MSK_XX_getnumbarablocktriplets(task, out tmp);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
       return (long) tmp;
+      } finally { System.Threading.Monitor.Exit(this); }
     }
     /// <summary>
     ///  Obtains the number of nonzero blocks in the \(A\) matrices.
@@ -901,11 +936,12 @@ namespace evnerel
     public void getnumbarablocktriplets(out long num)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       rescode    res   = rescode.ok;
       IntPtr     task  = Native;
       res = MSK_XX_getnumbarablocktriplets(task, out num);
       handle_res(res);
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
   }
 }

@@ -45,6 +45,7 @@ namespace evnerel
     public void set_Stream(streamtype whichstream, Stream stream)
     {
       System.Threading.Monitor.Enter(this);
+      try {
       int w = (int)whichstream;
       if (strmCB == null)
       {
@@ -65,7 +66,7 @@ namespace evnerel
         strmHandle[w] = GCHandle.Alloc(stream);
         handle_res(MSK_XX_linkfunctotaskstream(native_task, whichstream, GCHandle.ToIntPtr(strmHandle[w]), (StreamCBType)strmFuncHandle.Target));
       }
-      System.Threading.Monitor.Exit(this);
+      } finally { System.Threading.Monitor.Exit(this); }
     }
 
     private static void Stream_callback(IntPtr handle, IntPtr msg)

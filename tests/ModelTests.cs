@@ -80,6 +80,45 @@ public class ModelBuildTests
     Assert.Throws<DomainError>(() => m.Constraint(x, Domain.InPSDCone()));
   }
 
+  class Sparse : Expression
+  {
+    FlatExpr F;
+    public Sparse(FlatExpr f) { F = f; }
+    public FlatExpr Eval() { return F; }
+    public Set Shape { get { return F.Shape; } }
+    public long Size() { return F.Shape.GetSize(); }
+  }
+
+  [Fact]
+  public void SemidefiniteConstraintOnSparseExpression()
+  {
+    // Elements at some positions of a 3 x 3 shape; the rows hold the lower triangle of 0.5 (E + E').
+    foreach (bool mirrored in new[] { false, true })
+    {
+      using var m = new Model("sparse");
+      Variable y = m.Variable("Y", Set.Make(3, 3), Domain.Unbounded());
+      long[] inst = mirrored ? new long[] { 1, 3, 4, 5 } : new long[] { 2, 3, 4 };
+      m.Constraint("P", new Sparse(new FlatExpr {
+        Shape = Set.Make(3, 3), Inst = inst, Ptrb = evnerel.fusion.Utils.Tools.Range(inst.LongLength + 1), Subj = inst,
+        Cof = mirrored ? new[] { 2.0, 4.0, 3.0, 6.0 } : new[] { 4.0, 2.0, 3.0 },
+        Bfix = mirrored ? null : new[] { 1.0, 2.0, 3.0 }, X = y }), Domain.InPSDCone());
+      string l = Listing(m);
+      if (mirrored)
+      {
+        Assert.Contains("P[0,1,0] fx lower -0 [1] 1 [3] 2\n", l);
+        Assert.Contains("P[0,1,1] fx lower -0 [4] 3\n", l);
+        Assert.Contains("P[0,2,1] fx lower -0 [5] 3\n", l);
+      }
+      else
+      {
+        Assert.Contains("P[0,1,0] fx lower -1 [3] 1\n", l);
+        Assert.Contains("P[0,1,1] fx lower -3 [4] 3\n", l);
+        Assert.Contains("P[0,2,0] fx lower -0.5 [2] 2\n", l);
+      }
+      Assert.Contains("P[0,2,2] fx lower 0\n", l);
+    }
+  }
+
   [Fact]
   public void ObjectiveFromExpressionVariableOrConstant()
   {
@@ -127,6 +166,7 @@ public class ModelBuildTests
     Assert.Equal(2, m.GetSolverIntInfo("rdNumcon"));
     Assert.Equal(2L, m.GetSolverLIntInfo("rdNumanz"));
     Assert.Equal(0.0, m.GetSolverDoubleInfo("optimizerTime"));
+    Assert.Equal(0, m.GetSolverIntInfo("optimizeResponse"));
     Assert.Throws<NameError>(() => m.GetSolverIntInfo("noSuchItem"));
     Assert.Throws<NameError>(() => m.GetSolverDoubleInfo("rdNumcon"));
     m.SetLogHandler(new StringWriter());

@@ -56,6 +56,11 @@ public class MatrixTests
     Assert.Equal(new[] { 0, 2.0 }, Matrix.Sparse(new[] { 1 }, new[] { 0 }, 2.0).Transpose().GetDataAsArray());
     Assert.Equal(2, Matrix.Sparse(new[] { 1 }, new[] { 3 }, new[] { 5.0 }).NumRows());
     Assert.Equal(5.0, Matrix.Sparse(new double[][] { new[] { 1.0, 5.0 } }).Get(0, 1));
+    Matrix z = Matrix.Sparse(2, 3);
+    Assert.Equal(0.0, z.Get(1, 2));
+    Assert.Equal(new double[6], z.GetDataAsArray());
+    Assert.Equal("SparseMatrix(2,3,  )", z.ToString());
+    Assert.Equal(0L, Matrix.Sparse(z).NumNonzeros());
   }
 
   [Fact]

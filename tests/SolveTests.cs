@@ -98,19 +98,21 @@ public class SolveTests
   }
 
   [Theory]
-  [InlineData(true)]
-  [InlineData(false)]
-  public void SemidefiniteConstraint(bool tril)
+  [InlineData(true, false)]
+  [InlineData(false, false)]
+  [InlineData(true, true)]
+  [InlineData(false, true)]
+  public void SemidefiniteConstraint(bool tril, bool onSemidefiniteVariable)
   {
     using var m = new Model("psd");
-    Variable y = m.Variable("Y", Set.Make(2, 2), Domain.Unbounded());
+    Variable y = onSemidefiniteVariable ? m.Variable("Y", 2, Domain.InPSDCone()) : m.Variable("Y", Set.Make(2, 2), Domain.Unbounded());
     m.Constraint(Expr.Mul(Rows(new[] { 0.0, 1.0, 0.0, 0.0 }, new[] { 0.0, 0.0, 1.0, 0.0 }), y), Domain.EqualsTo(1.0));
     Constraint c = tril ? m.Constraint(y, Domain.IsTrilPSD()) : m.Constraint(y, Domain.InPSDCone());
     m.Objective(ObjectiveSense.Minimize, Expr.Mul(Trace2, y));
     m.Solve();
     Assert.Equal(2.0, m.PrimalObjValue(), Digits);
     Assert.Equal(1.0, c.Level()[1], Digits);
-    Assert.Equal(-1.0, c.Dual()[1], 4);
+    if (!onSemidefiniteVariable) Assert.Equal(-1.0, c.Dual()[1], 4);
   }
 
   [Fact]

@@ -39,6 +39,15 @@ public class TaskDataTests
     Assert.Throws<NullArrayException>(() => t.putaijlist(null, new[] { 0 }, new[] { 1.0 }));
     Assert.Throws<ArrayLengthException>(() => t.putaijlist(2, new[] { 0 }, new[] { 0 }, new[] { 1.0 }));
     Assert.Throws<ArrayLengthException>(() => t.putconboundslice(0, 2, new[] { boundkey.up }, new[] { 0.0 }, new[] { 0.0 }));
+    // Arrays of one list that differ in length.
+    Assert.Throws<ArrayLengthException>(() => t.putaijlist(new[] { 0 }, new[] { 0, 1 }, new[] { 1.0, 2.0 }));
+    Assert.Throws<ArrayLengthException>(() => t.putacol(0, new[] { 0 }, new[] { 1.0, 2.0 }));
+    Assert.Throws<ArrayLengthException>(() => t.putarowlist(new[] { 0 }, new long[] { 0, 1 }, new long[] { 1, 2 }, new[] { 0, 1 }, new[] { 1.0, 1.0 }));
+    Assert.Throws<ArrayLengthException>(() => t.putacollist(new[] { 0 }, new long[] { 0, 1 }, new long[] { 1, 2 }, new[] { 0, 1 }, new[] { 1.0, 1.0 }));
+    // Every call that threw has released the task's lock: another thread gets through.
+    var other = new System.Threading.Thread(() => t.getnumvar()) { IsBackground = true };
+    other.Start();
+    Assert.True(other.Join(10000));
   }
 
   [Fact]

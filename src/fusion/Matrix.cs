@@ -250,7 +250,7 @@ namespace evnerel.fusion
           return new SparseMatrix(v.Dimi,v.Dimj,subi,subj,val);
         }
         else  
-          return new SparseMatrix(v.Dimi,v.Dimj,null,null,null);
+          return new SparseMatrix(v.Dimi,v.Dimj,null,null,null,0);
       }
       else
         throw new MatrixError("Unknown matrix type.");

@@ -113,13 +113,17 @@ private Constraint Sdptrilcon(string name,
     long[] permp = new long[perm.Length+1];
 
     long ofs = 0;
+    // i, j, p and the coefficients are laid out in perm order: element perm[k] at [permp[k], permp[k+1]).
+    double[] vcofp = new double[nsubnnz];
     for (int k = 0, ksize = perm.Length; k < ksize; ++k)
     {
       v.Inst(vsubj, (int)ptrb[perm[k]],
                     (int)ptrb[perm[k]+1], 0, ofs, i, j, p);
+      Tools.Arraycopy(vcof, ptrb[perm[k]], vcofp, ofs, ptrb[perm[k]+1]-ptrb[perm[k]]);
       ofs += ptrb[perm[k]+1]-ptrb[perm[k]];
       permp[k+1] = ofs;
     }
+    vcof = vcofp;
 
     int[] reordSubj;
 
@@ -206,7 +210,7 @@ private Constraint Sdptrilcon(string name,
             for (long k1 = 0, ksize = xvardim; k1 < ksize; ++k1)
             {
                 long ptr1 = ptrrow[k1];
-                if (k1 == reordSubj[p2])
+                if (p2 < reordSubj.Length && k1 == reordSubj[p2])
                 {
                     long idxu = permp[p2+1];
                     long idx = permp[p2];
@@ -258,8 +262,8 @@ private Constraint Sdptrilcon(string name,
         {
           for (int k = 0, ksize = perm.Length; k < ksize; ++k)
           {
-            long part = ptrb[perm[k]];
-            long pbe  = ptrb[perm[k]+1];
+            long part = permp[k];
+            long pbe  = permp[k+1];
             long idxu = part;
             while (idxu < pbe && i[idxp[idxu]] < 0 )
               idxu++;
@@ -304,6 +308,9 @@ private Constraint Sdptrilcon(string name,
                     r1  = p[idxp[k2]];
                   }
                 }
+                // As for the slack below, an off-diagonal entry counts twice in the inner product.
+                for (int k3 = 0; k3 < nnz2; ++k3)
+                  if (j2[k3] != p2[k3]) v2[k3] = 0.5*v2[k3];
 
                 int dim = Task_barvardim(mid2);
                 int mat = Task_append_barmatrix(dim,j2,p2,v2);
@@ -531,17 +538,24 @@ private Constraint Nonsym_sdpconstraint(string name, Expression expr, PSDDomain 
         Sort.ArgTransposeSort(perm,p,m*n,n,1,instree);
 
         // generate ptrb
-        int sqnz = 0;
+        int sqnz = perm.Length > 0 ? 1 : 0;
 
-        // Counts the points where the sorted instance value increases.
+        // Counts the distinct instances: the first, and each point where the sorted value increases.
         for (int k = 1, ksize = perm.Length; k < ksize; ++k)
             if (instree[perm[k]] > instree[perm[k-1]])
                 sqnz++;
 
         if (instree.Length == sqnz)
         {
-            for (int k = 0, ksize = e.Cof.Length; k < ksize; ++k)
-                e.Cof[k] = 0.5*e.Cof[k];
+            // Each element stands alone, so an off-diagonal one is half of the symmetric part.
+            for (int k = 0, ksize = instree.Length; k < ksize; ++k)
+              if (e.Inst[k] % n != (e.Inst[k] / n) % n)
+              {
+                for (long t = e.Ptrb[k]; t < e.Ptrb[k+1]; ++t)
+                  e.Cof[t] = 0.5*e.Cof[t];
+                if (e.Bfix != null)
+                  e.Bfix[k] = 0.5*e.Bfix[k];
+              }
 
             return Sdptrilcon(name, n, m,
                               e.Ptrb, instree, perm,
@@ -567,6 +581,9 @@ private Constraint Nonsym_sdpconstraint(string name, Expression expr, PSDDomain 
                          + e.Ptrb[perm[k]+1] - e.Ptrb[perm[k]];
             inst2[ptr] = instree[perm[k]];
         }
+        // Counts become start offsets.
+        for (int k = 0; k < sqnz; ++k)
+            ptrb2[k+1] = ptrb2[k+1] + ptrb2[k];
 
         ptr = 0;
         for (int k = 0, ksize = perm.Length; k < ksize; ++k)
@@ -587,6 +604,10 @@ private Constraint Nonsym_sdpconstraint(string name, Expression expr, PSDDomain 
             // ptrb2[ptr] is used as a moving write cursor while filling this element.
             ptrb2[ptr] = ptrb2[ptr] + NZ;
         }
+        // Each cursor stopped at the start of the next element: shift them back to the starts.
+        for (int k = sqnz; k > 0; --k)
+            ptrb2[k] = ptrb2[k-1];
+        ptrb2[0] = 0;
         if (e.Bfix != null)
         {
           bfix2 = new double[inst2.Length];
@@ -1035,7 +1056,7 @@ private Constraint Constraint_(string name, Set shp, Expression expr, Domain dom
                                      Tools.Range(coni,conu),
                                      slackv, slacku,
                                      conem, cone, conen,
-                                     ptrb_, subj, e.Cof, e.Bfix,
+                                     ptrb_, subj, cof, e.Bfix,
                                      barsubi, barsubj, barmatidx);
         break;
       }

@@ -247,12 +247,12 @@ namespace evnerel.fusion
       return Slice(firstidx[0],lastidx[0]);
     }
 
-    public override string Getname (long key) { return Tools.Stringvalue (key); }
+    public override string Getname (long key) { return Tools.Stringvalue (key + First); }
     public override string Getname (int[] key){ 
       if (key.Length != 1)
         throw new IndexError ("Invalid key specification");
 
-      return Tools.Stringvalue (key[0]);
+      return Tools.Stringvalue (key[0] + First);
     }
     public override string IndexToString (long index){
       return new StringBuffer ().A ((double)index).ToString ();
@@ -456,7 +456,7 @@ namespace evnerel.fusion
       }
 
       for(int i = 0; i < Nd; ++i) {
-        if(key[i] < 0 || key[i] >= Stop[i] - Start[i] + 1) {
+        if(key[i] < 0 || key[i] >= Stop[i] - Start[i]) {
           throw new IndexError("Key dimensions do not match set dimensions.");
         }
       }
