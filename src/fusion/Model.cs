@@ -113,7 +113,8 @@ private Constraint Sdptrilcon(string name,
     long[] permp = new long[perm.Length+1];
 
     long ofs = 0;
-    // i, j, p and the coefficients are laid out in perm order: element perm[k] at [permp[k], permp[k+1]).
+    // i, j, p and the coefficients are laid out in perm order: element perm[k] sits at
+    // [permp[k], permp[k+1]).
     double[] vcofp = new double[nsubnnz];
     for (int k = 0, ksize = perm.Length; k < ksize; ++k)
     {
