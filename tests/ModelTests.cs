@@ -92,16 +92,18 @@ public class ModelBuildTests
   [Fact]
   public void SemidefiniteConstraintOnSparseExpression()
   {
-    // Elements at some positions of a 3 x 3 shape; the rows hold the lower triangle of 0.5 (E + E').
-    foreach (bool mirrored in new[] { false, true })
+    // Elements at some positions of a 3 x 3 shape. The rows hold the lower triangle of 0.5 (E + E'),
+    // or for IsTrilPSD the lower elements as they are.
+    foreach (string kind in new[] { "single", "mirrored", "tril" })
     {
       using var m = new Model("sparse");
       Variable y = m.Variable("Y", Set.Make(3, 3), Domain.Unbounded());
+      bool mirrored = kind == "mirrored";
       long[] inst = mirrored ? new long[] { 1, 3, 4, 5 } : new long[] { 2, 3, 4 };
       m.Constraint("P", new Sparse(new FlatExpr {
         Shape = Set.Make(3, 3), Inst = inst, Ptrb = evnerel.fusion.Utils.Tools.Range(inst.LongLength + 1), Subj = inst,
         Cof = mirrored ? new[] { 2.0, 4.0, 3.0, 6.0 } : new[] { 4.0, 2.0, 3.0 },
-        Bfix = mirrored ? null : new[] { 1.0, 2.0, 3.0 }, X = y }), Domain.InPSDCone());
+        Bfix = mirrored ? null : new[] { 1.0, 2.0, 3.0 }, X = y }), kind == "tril" ? Domain.IsTrilPSD() : Domain.InPSDCone());
       string l = Listing(m);
       if (mirrored)
       {
@@ -109,11 +111,17 @@ public class ModelBuildTests
         Assert.Contains("P[0,1,1] fx lower -0 [4] 3\n", l);
         Assert.Contains("P[0,2,1] fx lower -0 [5] 3\n", l);
       }
-      else
+      else if (kind == "single")
       {
         Assert.Contains("P[0,1,0] fx lower -1 [3] 1\n", l);
         Assert.Contains("P[0,1,1] fx lower -3 [4] 3\n", l);
         Assert.Contains("P[0,2,0] fx lower -0.5 [2] 2\n", l);
+      }
+      else
+      {
+        Assert.Contains("P[0,1,0] fx lower -2 [3] 2\n", l);
+        Assert.Contains("P[0,1,1] fx lower -3 [4] 3\n", l);
+        Assert.Contains("P[0,2,0] fx lower 0\n", l);
       }
       Assert.Contains("P[0,2,2] fx lower 0\n", l);
     }

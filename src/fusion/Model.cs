@@ -676,6 +676,15 @@ private Constraint Constraint_(string name, Expression expr, PSDDomain dom)
               inst[ic] = i*n*n+j*n+k;
               ic++;
             }
+        // A sparse expression lists its elements by Inst: those at lower-triangular positions are used.
+        if (e.Inst != null)
+        {
+          ic = 0;
+          for (int k = 0, ksize = e.Inst.Length; k < ksize; ++k)
+            if ((e.Inst[k] / n) % n >= e.Inst[k] % n)
+              inst[ic++] = k;
+          Array.Resize(ref inst, ic);
+        }
 
         // Sdptrilcon reads bfix by element, so a missing constant is replaced by zeros.
         double[] bfix = e.Bfix;
