@@ -156,11 +156,11 @@ public partial class Parameters
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"lowerObjCutFiniteTrh"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT_FINITE_TRH",val); }
+            M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT_FINITE_TRH",value);
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioMaxTime"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_MIO_MAX_TIME",val); }
+            M.Task_put_param("MSK_DPAR_MIO_MAX_TIME",value);
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"basisTolS"))
@@ -169,216 +169,216 @@ public partial class Parameters
             // is no upper bound, so large values and positive infinity are forwarded. NaN makes
             // the comparison false and is rejected, and the same holds for every checked branch
             // below.
-            double val = (value); if((1.0e-9 <= val)){M.Task_put_param("MSK_DPAR_BASIS_TOL_S",val);} else throw new ParameterError("Invalid value for parameter (basisTolS)");
+            if (1.0e-9 <= value) {M.Task_put_param("MSK_DPAR_BASIS_TOL_S",value);} else throw new ParameterError("Invalid value for parameter (basisTolS)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"presolveTolS"))
         {
             // Zero is allowed and any negative value throws. Negative zero compares equal to 0.0
             // and is accepted. There is no upper bound.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_S",val);} else throw new ParameterError("Invalid value for parameter (presolveTolS)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_S",value);} else throw new ParameterError("Invalid value for parameter (presolveTolS)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"upperObjCut"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT",val); }
+            M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT",value);
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntCoTolDfeas"))
         {
             // The upper bound of 1.0 is inclusive and there is no lower bound. 1.0 passes and 1.5
             // throws, while 0.0, negative values and negative infinity are forwarded unchanged.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_DFEAS",val);} else throw new ParameterError("Invalid value for parameter (intpntCoTolDfeas)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_DFEAS",value);} else throw new ParameterError("Invalid value for parameter (intpntCoTolDfeas)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolAbsGap"))
         {
             // The same nonnegative rule applies: 0.0 passes and -1.0e-12 throws. Any positive
             // size, however large, is accepted.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_GAP",val);} else throw new ParameterError("Invalid value for parameter (mioTolAbsGap)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_GAP",value);} else throw new ParameterError("Invalid value for parameter (mioTolAbsGap)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"upperObjCutFiniteTrh"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT_FINITE_TRH",val); }
+            M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT_FINITE_TRH",value);
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolAbsRelaxInt"))
         {
             // The same 1.0e-9 inclusive floor as basisTolS applies. 5.0e-10 throws.
-            double val = (value); if((1.0e-9 <= val)){M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_RELAX_INT",val);} else throw new ParameterError("Invalid value for parameter (mioTolAbsRelaxInt)");
+            if (1.0e-9 <= value) {M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_RELAX_INT",value);} else throw new ParameterError("Invalid value for parameter (mioTolAbsRelaxInt)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"anaSolInfeasTol"))
         {
             // Zero and positive values pass. Any value below zero throws.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_ANA_SOL_INFEAS_TOL",val);} else throw new ParameterError("Invalid value for parameter (anaSolInfeasTol)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_ANA_SOL_INFEAS_TOL",value);} else throw new ParameterError("Invalid value for parameter (anaSolInfeasTol)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolMaxCutFracRhs"))
         {
             // At most 1.0, inclusive. Values below zero are not checked.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_MIO_TOL_MAX_CUT_FRAC_RHS",val);} else throw new ParameterError("Invalid value for parameter (mioTolMaxCutFracRhs)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_MIO_TOL_MAX_CUT_FRAC_RHS",value);} else throw new ParameterError("Invalid value for parameter (mioTolMaxCutFracRhs)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolRelDualBoundImprovement"))
         {
             // At most 1.0, inclusive. 1.0000001 throws and negative values pass.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_MIO_TOL_REL_DUAL_BOUND_IMPROVEMENT",val);} else throw new ParameterError("Invalid value for parameter (mioTolRelDualBoundImprovement)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_MIO_TOL_REL_DUAL_BOUND_IMPROVEMENT",value);} else throw new ParameterError("Invalid value for parameter (mioTolRelDualBoundImprovement)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioHeuristicTime"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_MIO_HEURISTIC_TIME",val); }
+            M.Task_put_param("MSK_DPAR_MIO_HEURISTIC_TIME",value);
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"presolveTolX"))
         {
             // Nonnegative only, so 0.0 passes and -0.5 throws.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_X",val);} else throw new ParameterError("Invalid value for parameter (presolveTolX)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_X",value);} else throw new ParameterError("Invalid value for parameter (presolveTolX)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioNearTolRelGap"))
         {
             // Nonnegative only, with no ceiling.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_REL_GAP",val);} else throw new ParameterError("Invalid value for parameter (mioNearTolRelGap)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_REL_GAP",value);} else throw new ParameterError("Invalid value for parameter (mioNearTolRelGap)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolMinCutFracRhs"))
         {
             // At most 1.0, inclusive, and negative values pass. No check here relates this value
             // to mioTolMaxCutFracRhs.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_MIO_TOL_MIN_CUT_FRAC_RHS",val);} else throw new ParameterError("Invalid value for parameter (mioTolMinCutFracRhs)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_MIO_TOL_MIN_CUT_FRAC_RHS",value);} else throw new ParameterError("Invalid value for parameter (mioTolMinCutFracRhs)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"presolveTolRelLindep"))
         {
             // Nonnegative only, so 0.0 is accepted.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_REL_LINDEP",val);} else throw new ParameterError("Invalid value for parameter (presolveTolRelLindep)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_REL_LINDEP",value);} else throw new ParameterError("Invalid value for parameter (presolveTolRelLindep)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"simplexAbsTolPiv"))
         {
             // The inclusive floor is 1.0e-12, three orders below the 1.0e-9 used for the basis
             // tolerances. 1.0e-12 passes, while 1.0e-13 and 0.0 throw.
-            double val = (value); if((1.0e-12 <= val)){M.Task_put_param("MSK_DPAR_SIMPLEX_ABS_TOL_PIV",val);} else throw new ParameterError("Invalid value for parameter (simplexAbsTolPiv)");
+            if (1.0e-12 <= value) {M.Task_put_param("MSK_DPAR_SIMPLEX_ABS_TOL_PIV",value);} else throw new ParameterError("Invalid value for parameter (simplexAbsTolPiv)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolDsafe"))
         {
             // The inclusive floor is 1.0e-4. 1.0e-4 passes and 5.0e-5 throws. There is no upper
             // bound.
-            double val = (value); if((1.0e-4 <= val)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_DSAFE",val);} else throw new ParameterError("Invalid value for parameter (intpntTolDsafe)");
+            if (1.0e-4 <= value) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_DSAFE",value);} else throw new ParameterError("Invalid value for parameter (intpntTolDsafe)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolInfeas"))
         {
             // At most 1.0, inclusive. Zero and negative values pass.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_INFEAS",val);} else throw new ParameterError("Invalid value for parameter (intpntTolInfeas)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_INFEAS",value);} else throw new ParameterError("Invalid value for parameter (intpntTolInfeas)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"optimizerMaxTime"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_OPTIMIZER_MAX_TIME",val); }
+            M.Task_put_param("MSK_DPAR_OPTIMIZER_MAX_TIME",value);
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolFeas"))
         {
             // Nonnegative only, so -1.0e-9 throws.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_TOL_FEAS",val);} else throw new ParameterError("Invalid value for parameter (mioTolFeas)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_TOL_FEAS",value);} else throw new ParameterError("Invalid value for parameter (mioTolFeas)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioRelAddCutLimited"))
         {
             // This is the only upper limit of 2.0 rather than 1.0. 2.0 is accepted and 2.0000001
             // throws. Every negative value, including negative infinity, passes.
-            double val = (value); if((val <= 2.0)){M.Task_put_param("MSK_DPAR_MIO_REL_ADD_CUT_LIMITED",val);} else throw new ParameterError("Invalid value for parameter (mioRelAddCutLimited)");
+            if (value <= 2.0) {M.Task_put_param("MSK_DPAR_MIO_REL_ADD_CUT_LIMITED",value);} else throw new ParameterError("Invalid value for parameter (mioRelAddCutLimited)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolMuRed"))
         {
             // At most 1.0, inclusive.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_MU_RED",val);} else throw new ParameterError("Invalid value for parameter (intpntTolMuRed)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_MU_RED",value);} else throw new ParameterError("Invalid value for parameter (intpntTolMuRed)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntCoTolMuRed"))
         {
             // At most 1.0, inclusive. Negative values pass.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_MU_RED",val);} else throw new ParameterError("Invalid value for parameter (intpntCoTolMuRed)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_MU_RED",value);} else throw new ParameterError("Invalid value for parameter (intpntCoTolMuRed)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntCoTolRelGap"))
         {
             // At most 1.0, inclusive. 1.0 passes and 1.01 throws.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_REL_GAP",val);} else throw new ParameterError("Invalid value for parameter (intpntCoTolRelGap)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_REL_GAP",value);} else throw new ParameterError("Invalid value for parameter (intpntCoTolRelGap)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"lowerObjCut"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT",val); }
+            M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT",value);
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioDisableTermTime"))
         {
-            { double val = (value); M.Task_put_param("MSK_DPAR_MIO_DISABLE_TERM_TIME",val); }
+            M.Task_put_param("MSK_DPAR_MIO_DISABLE_TERM_TIME",value);
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolRelStep"))
         {
             // The upper bound is inclusive and sits just under 1.0. 0.999999 is accepted, while
             // 0.9999995 and 1.0 are rejected. Zero and negative values are not checked and pass
             // through.
-            double val = (value); if((val <= 0.999999)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_STEP",val);} else throw new ParameterError("Invalid value for parameter (intpntTolRelStep)");
+            if (value <= 0.999999) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_STEP",value);} else throw new ParameterError("Invalid value for parameter (intpntTolRelStep)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolX"))
         {
             // Nonnegative only, so 0.0 passes.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_TOL_X",val);} else throw new ParameterError("Invalid value for parameter (mioTolX)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_TOL_X",value);} else throw new ParameterError("Invalid value for parameter (mioTolX)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"simLuTolRelPiv"))
         {
             // The same 0.999999 inclusive ceiling as intpntTolRelStep applies. 0.9999995 throws.
-            double val = (value); if((val <= 0.999999)){M.Task_put_param("MSK_DPAR_SIM_LU_TOL_REL_PIV",val);} else throw new ParameterError("Invalid value for parameter (simLuTolRelPiv)");
+            if (value <= 0.999999) {M.Task_put_param("MSK_DPAR_SIM_LU_TOL_REL_PIV",value);} else throw new ParameterError("Invalid value for parameter (simLuTolRelPiv)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolStepSize"))
         {
             // At most 1.0, inclusive. Values below zero are not checked.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_STEP_SIZE",val);} else throw new ParameterError("Invalid value for parameter (intpntTolStepSize)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_STEP_SIZE",value);} else throw new ParameterError("Invalid value for parameter (intpntTolStepSize)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolPfeas"))
         {
             // At most 1.0, inclusive.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_PFEAS",val);} else throw new ParameterError("Invalid value for parameter (intpntTolPfeas)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_PFEAS",value);} else throw new ParameterError("Invalid value for parameter (intpntTolPfeas)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"basisRelTolS"))
         {
             // Nonnegative only, with no ceiling.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_BASIS_REL_TOL_S",val);} else throw new ParameterError("Invalid value for parameter (basisRelTolS)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_BASIS_REL_TOL_S",value);} else throw new ParameterError("Invalid value for parameter (basisRelTolS)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"presolveTolAbsLindep"))
         {
             // Nonnegative only, so 0.0 passes and any negative value throws.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_ABS_LINDEP",val);} else throw new ParameterError("Invalid value for parameter (presolveTolAbsLindep)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_ABS_LINDEP",value);} else throw new ParameterError("Invalid value for parameter (presolveTolAbsLindep)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntCoTolInfeas"))
         {
             // At most 1.0, inclusive. Negative values pass.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_INFEAS",val);} else throw new ParameterError("Invalid value for parameter (intpntCoTolInfeas)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_INFEAS",value);} else throw new ParameterError("Invalid value for parameter (intpntCoTolInfeas)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioRelGapConst"))
         {
             // The inclusive floor is 1.0e-15. 1.0e-15 passes, while 1.0e-16 and 0.0 throw. Large
             // values and positive infinity are forwarded.
-            double val = (value); if((1.0e-15 <= val)){M.Task_put_param("MSK_DPAR_MIO_REL_GAP_CONST",val);} else throw new ParameterError("Invalid value for parameter (mioRelGapConst)");
+            if (1.0e-15 <= value) {M.Task_put_param("MSK_DPAR_MIO_REL_GAP_CONST",value);} else throw new ParameterError("Invalid value for parameter (mioRelGapConst)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"presolveTolAij"))
         {
             // The same 1.0e-15 inclusive floor as mioRelGapConst applies. 1.0e-16 throws.
-            double val = (value); if((1.0e-15 <= val)){M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_AIJ",val);} else throw new ParameterError("Invalid value for parameter (presolveTolAij)");
+            if (1.0e-15 <= value) {M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_AIJ",value);} else throw new ParameterError("Invalid value for parameter (presolveTolAij)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioMaxTimeAprxOpt"))
         {
             // Nonnegative only, so 0.0 passes. There is no ceiling, so positive infinity is
             // forwarded.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_MAX_TIME_APRX_OPT",val);} else throw new ParameterError("Invalid value for parameter (mioMaxTimeAprxOpt)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_MAX_TIME_APRX_OPT",value);} else throw new ParameterError("Invalid value for parameter (mioMaxTimeAprxOpt)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolPath"))
         {
             // The inclusive ceiling here is 0.9999, looser than the 0.999999 used for
             // intpntTolRelStep. 0.9999 passes and 0.99995 throws. Negative values are not checked.
-            double val = (value); if((val <= 0.9999)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_PATH",val);} else throw new ParameterError("Invalid value for parameter (intpntTolPath)");
+            if (value <= 0.9999) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_PATH",value);} else throw new ParameterError("Invalid value for parameter (intpntTolPath)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"basisTolX"))
         {
             // The same 1.0e-9 inclusive floor as basisTolS applies. 1.0e-10 throws.
-            double val = (value); if((1.0e-9 <= val)){M.Task_put_param("MSK_DPAR_BASIS_TOL_X",val);} else throw new ParameterError("Invalid value for parameter (basisTolX)");
+            if (1.0e-9 <= value) {M.Task_put_param("MSK_DPAR_BASIS_TOL_X",value);} else throw new ParameterError("Invalid value for parameter (basisTolX)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolRelGap"))
@@ -386,48 +386,48 @@ public partial class Parameters
             // The inclusive floor is 1.0e-14. 1.0e-14 passes and 1.0e-15 throws. This floor
             // differs from the 1.0e-15 used for presolveTolAij and mioRelGapConst, so the two
             // kinds of bound cannot be merged. There is no upper bound.
-            double val = (value); if((1.0e-14 <= val)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_GAP",val);} else throw new ParameterError("Invalid value for parameter (intpntTolRelGap)");
+            if (1.0e-14 <= value) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_GAP",value);} else throw new ParameterError("Invalid value for parameter (intpntTolRelGap)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolPsafe"))
         {
             // The same 1.0e-4 inclusive floor as intpntTolDsafe applies. 9.0e-5 throws.
-            double val = (value); if((1.0e-4 <= val)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_PSAFE",val);} else throw new ParameterError("Invalid value for parameter (intpntTolPsafe)");
+            if (1.0e-4 <= value) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_PSAFE",value);} else throw new ParameterError("Invalid value for parameter (intpntTolPsafe)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntCoTolNearRel"))
         {
             // This is the only check whose lower bound is 1.0. 1.0 and anything larger pass, 0.5
-            // and 0.0 throw. Positive infinity satisfies 1.0 <= val and is forwarded. NaN makes
+            // and 0.0 throw. Positive infinity satisfies 1.0 <= value and is forwarded. NaN makes
             // the comparison false and is rejected.
-            double val = (value); if((1.0 <= val)){M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_NEAR_REL",val);} else throw new ParameterError("Invalid value for parameter (intpntCoTolNearRel)");
+            if (1.0 <= value) {M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_NEAR_REL",value);} else throw new ParameterError("Invalid value for parameter (intpntCoTolNearRel)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolRelGap"))
         {
             // Nonnegative only, so 0.0 passes and -1.0e-6 throws.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_TOL_REL_GAP",val);} else throw new ParameterError("Invalid value for parameter (mioTolRelGap)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_TOL_REL_GAP",value);} else throw new ParameterError("Invalid value for parameter (mioTolRelGap)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntTolDfeas"))
         {
             // At most 1.0, inclusive. Negative values pass.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_TOL_DFEAS",val);} else throw new ParameterError("Invalid value for parameter (intpntTolDfeas)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_TOL_DFEAS",value);} else throw new ParameterError("Invalid value for parameter (intpntTolDfeas)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioNearTolAbsGap"))
         {
             // Nonnegative only, with no ceiling.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_ABS_GAP",val);} else throw new ParameterError("Invalid value for parameter (mioNearTolAbsGap)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_ABS_GAP",value);} else throw new ParameterError("Invalid value for parameter (mioNearTolAbsGap)");
         }
 
         else if (evnerel.fusion.Utils.Tools.Equals(name,"mioTolRelRelaxInt"))
         {
             // Nonnegative only, so 0.0 is accepted.
-            double val = (value); if((0.0 <= val)){M.Task_put_param("MSK_DPAR_MIO_TOL_REL_RELAX_INT",val);} else throw new ParameterError("Invalid value for parameter (mioTolRelRelaxInt)");
+            if (0.0 <= value) {M.Task_put_param("MSK_DPAR_MIO_TOL_REL_RELAX_INT",value);} else throw new ParameterError("Invalid value for parameter (mioTolRelRelaxInt)");
         }
         else if (evnerel.fusion.Utils.Tools.Equals(name,"intpntCoTolPfeas"))
         {
             // At most 1.0, inclusive. This is the last named branch, so any name not matched by
             // this point falls through to the unknown-parameter error.
-            double val = (value); if((val <= 1.0)){M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_PFEAS",val);} else throw new ParameterError("Invalid value for parameter (intpntCoTolPfeas)");
+            if (value <= 1.0) {M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_PFEAS",value);} else throw new ParameterError("Invalid value for parameter (intpntCoTolPfeas)");
         }
 
         else throw new ParameterError("Unknown parameter");

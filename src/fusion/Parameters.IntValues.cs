@@ -17,17 +17,14 @@ namespace evnerel.fusion
         {
             if (evnerel.fusion.Utils.Tools.Equals(name, "simStabilityPriority"))
             {
-                // Casting an int to System.Int32 changes nothing. The same holds in every integer
-                // branch below, so value_1 is always equal to value there.
-                int value_1 = (System.Int32)value;
                 // Only an upper limit is applied. Any value up to 100 is written, negative ones
                 // included, and 101 throws.
-                if (value_1 <= 100)
+                if (value <= 100)
                 {
                     // The write happens only after the bound check. A rejected value throws
                     // ParameterError before Task_put_param, so the task is left as it was for this
                     // call.
-                    M.Task_put_param("MSK_IPAR_SIM_STABILITY_PRIORITY", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_STABILITY_PRIORITY", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simStabilityPriority)"); }
@@ -37,11 +34,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simPrimalPhaseoneMethod"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only: 10 is written, 11 throws, and negatives pass.
-                if (value_1 <= 10)
+                if (value <= 10)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_PRIMAL_PHASEONE_METHOD", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_PRIMAL_PHASEONE_METHOD", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simPrimalPhaseoneMethod)"); }
@@ -55,20 +51,18 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveLevel"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check here. Any int, negative or int.MaxValue, goes straight to the
                 // task.
-                M.Task_put_param("MSK_IPAR_PRESOLVE_LEVEL", value_1);
+                M.Task_put_param("MSK_IPAR_PRESOLVE_LEVEL", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logNonconvex"))
             {
-                int value_1 = (System.Int32)value;
                 // Lower limit only: 0 is written and -1 throws, with no upper limit up to
-                // int.MaxValue. Branches below that test 0 <= value_1 behave the same way.
-                if (0 <= value_1)
+                // int.MaxValue. Branches below that test 0 <= value behave the same way.
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_NONCONVEX", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_NONCONVEX", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logNonconvex)"); }
@@ -91,17 +85,15 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioCutLevelTree"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check; any int is written.
-                M.Task_put_param("MSK_IPAR_MIO_CUT_LEVEL_TREE", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_CUT_LEVEL_TREE", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logConcurrent"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_CONCURRENT", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_CONCURRENT", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logConcurrent)"); }
@@ -114,10 +106,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logInfeasAna"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_INFEAS_ANA", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_INFEAS_ANA", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logInfeasAna)"); }
@@ -135,11 +126,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simDualRestrictSelection"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only, at 100; negatives pass.
-                if (value_1 <= 100)
+                if (value <= 100)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_DUAL_RESTRICT_SELECTION", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_DUAL_RESTRICT_SELECTION", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simDualRestrictSelection)"); }
@@ -147,9 +137,8 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logMioFreq"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check; any int is written.
-                M.Task_put_param("MSK_IPAR_LOG_MIO_FREQ", value_1);
+                M.Task_put_param("MSK_IPAR_LOG_MIO_FREQ", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioRootOptimizer"))
@@ -159,10 +148,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveElimFill"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_PRESOLVE_ELIM_FILL", value_1);
+                    M.Task_put_param("MSK_IPAR_PRESOLVE_ELIM_FILL", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveElimFill)"); }
@@ -170,17 +158,15 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioLocalBranchNumber"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_LOCAL_BRANCH_NUMBER", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_LOCAL_BRANCH_NUMBER", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "warningLevel"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_WARNING_LEVEL", value_1);
+                    M.Task_put_param("MSK_IPAR_WARNING_LEVEL", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (warningLevel)"); }
@@ -188,10 +174,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logBiFreq"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_BI_FREQ", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_BI_FREQ", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logBiFreq)"); }
@@ -199,10 +184,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "concurrentPriorityDualSimplex"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_DUAL_SIMPLEX", value_1);
+                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_DUAL_SIMPLEX", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (concurrentPriorityDualSimplex)"); }
@@ -210,10 +194,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logPresolve"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_PRESOLVE", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_PRESOLVE", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logPresolve)"); }
@@ -221,10 +204,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntOffColTrh"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_INTPNT_OFF_COL_TRH", value_1);
+                    M.Task_put_param("MSK_IPAR_INTPNT_OFF_COL_TRH", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntOffColTrh)"); }
@@ -237,10 +219,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logSim"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_SIM", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_SIM", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logSim)"); }
@@ -248,12 +229,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mtSpincount"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only. Anything from 1000000001 up to int.MaxValue (2147483647)
                 // throws, and negatives pass.
-                if (value_1 <= 1000000000)
+                if (value <= 1000000000)
                 {
-                    M.Task_put_param("MSK_IPAR_MT_SPINCOUNT", value_1);
+                    M.Task_put_param("MSK_IPAR_MT_SPINCOUNT", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mtSpincount)"); }
@@ -261,11 +241,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioRinsMaxNodes"))
             {
-                int value_1 = (System.Int32)value;
                 // -1 is the smallest value accepted; -2 throws. There is no upper limit.
-                if (-1 <= value_1)
+                if (-1 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_MIO_RINS_MAX_NODES", value_1);
+                    M.Task_put_param("MSK_IPAR_MIO_RINS_MAX_NODES", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioRinsMaxNodes)"); }
@@ -278,10 +257,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logSimFreq"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_SIM_FREQ", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_SIM_FREQ", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logSimFreq)"); }
@@ -289,17 +267,15 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveMaxNumReductions"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_PRESOLVE_MAX_NUM_REDUCTIONS", value_1);
+                M.Task_put_param("MSK_IPAR_PRESOLVE_MAX_NUM_REDUCTIONS", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logFactor"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_FACTOR", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_FACTOR", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logFactor)"); }
@@ -312,10 +288,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "timingLevel"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_TIMING_LEVEL", value_1);
+                    M.Task_put_param("MSK_IPAR_TIMING_LEVEL", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (timingLevel)"); }
@@ -323,10 +298,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logOrder"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_ORDER", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_ORDER", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logOrder)"); }
@@ -334,9 +308,8 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioCutLevelRoot"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_CUT_LEVEL_ROOT", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_CUT_LEVEL_ROOT", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "biIgnoreNumError"))
@@ -351,17 +324,15 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntMaxNumRefinementSteps"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_INTPNT_MAX_NUM_REFINEMENT_STEPS", value_1);
+                M.Task_put_param("MSK_IPAR_INTPNT_MAX_NUM_REFINEMENT_STEPS", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logSimMinor"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_SIM_MINOR", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_SIM_MINOR", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logSimMinor)"); }
@@ -369,10 +340,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simMaxIterations"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_MAX_ITERATIONS", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_MAX_ITERATIONS", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simMaxIterations)"); }
@@ -380,17 +350,15 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioProbingLevel"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_PROBING_LEVEL", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_PROBING_LEVEL", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntMaxIterations"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_INTPNT_MAX_ITERATIONS", value_1);
+                    M.Task_put_param("MSK_IPAR_INTPNT_MAX_ITERATIONS", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntMaxIterations)"); }
@@ -403,10 +371,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logBi"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_BI", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_BI", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logBi)"); }
@@ -414,11 +381,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntMaxNumCor"))
             {
-                int value_1 = (System.Int32)value;
                 // Same lower limit as mioRinsMaxNodes: -1 passes and -2 throws.
-                if (-1 <= value_1)
+                if (-1 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_INTPNT_MAX_NUM_COR", value_1);
+                    M.Task_put_param("MSK_IPAR_INTPNT_MAX_NUM_COR", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntMaxNumCor)"); }
@@ -431,10 +397,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "licTrhExpiryWrn"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LIC_TRH_EXPIRY_WRN", value_1);
+                    M.Task_put_param("MSK_IPAR_LIC_TRH_EXPIRY_WRN", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (licTrhExpiryWrn)"); }
@@ -442,17 +407,15 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveEliminatorMaxNumTries"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_PRESOLVE_ELIMINATOR_MAX_NUM_TRIES", value_1);
+                M.Task_put_param("MSK_IPAR_PRESOLVE_ELIMINATOR_MAX_NUM_TRIES", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "concurrentNumOptimizers"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_CONCURRENT_NUM_OPTIMIZERS", value_1);
+                    M.Task_put_param("MSK_IPAR_CONCURRENT_NUM_OPTIMIZERS", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (concurrentNumOptimizers)"); }
@@ -460,10 +423,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simRefactorFreq"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_REFACTOR_FREQ", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_REFACTOR_FREQ", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simRefactorFreq)"); }
@@ -481,11 +443,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioOptimizerMode"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only: 1 is written, 2 throws, and 0 and negatives pass.
-                if (value_1 <= 1)
+                if (value <= 1)
                 {
-                    M.Task_put_param("MSK_IPAR_MIO_OPTIMIZER_MODE", value_1);
+                    M.Task_put_param("MSK_IPAR_MIO_OPTIMIZER_MODE", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioOptimizerMode)"); }
@@ -493,10 +454,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logIntpnt"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_INTPNT", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_INTPNT", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logIntpnt)"); }
@@ -504,10 +464,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logMio"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_MIO", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_MIO", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logMio)"); }
@@ -520,10 +479,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logParam"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_PARAM", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_PARAM", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logParam)"); }
@@ -541,10 +499,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntFactorDebugLvl"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_INTPNT_FACTOR_DEBUG_LVL", value_1);
+                    M.Task_put_param("MSK_IPAR_INTPNT_FACTOR_DEBUG_LVL", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntFactorDebugLvl)"); }
@@ -552,11 +509,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "licensePauseTime"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only: 1000000 is written, 1000001 throws, and negatives pass.
-                if (value_1 <= 1000000)
+                if (value <= 1000000)
                 {
-                    M.Task_put_param("MSK_IPAR_LICENSE_PAUSE_TIME", value_1);
+                    M.Task_put_param("MSK_IPAR_LICENSE_PAUSE_TIME", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (licensePauseTime)"); }
@@ -569,10 +525,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "biMaxIterations"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_BI_MAX_ITERATIONS", value_1);
+                    M.Task_put_param("MSK_IPAR_BI_MAX_ITERATIONS", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (biMaxIterations)"); }
@@ -585,10 +540,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveLindepRelWorkTrh"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_PRESOLVE_LINDEP_REL_WORK_TRH", value_1);
+                    M.Task_put_param("MSK_IPAR_PRESOLVE_LINDEP_REL_WORK_TRH", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveLindepRelWorkTrh)"); }
@@ -596,10 +550,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logFeasRepair"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_FEAS_REPAIR", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_FEAS_REPAIR", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logFeasRepair)"); }
@@ -627,10 +580,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simMaxNumSetbacks"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_MAX_NUM_SETBACKS", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_MAX_NUM_SETBACKS", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simMaxNumSetbacks)"); }
@@ -638,10 +590,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "concurrentPriorityPrimalSimplex"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_PRIMAL_SIMPLEX", value_1);
+                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_PRIMAL_SIMPLEX", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (concurrentPriorityPrimalSimplex)"); }
@@ -649,10 +600,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logSimNetworkFreq"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_SIM_NETWORK_FREQ", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_SIM_NETWORK_FREQ", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logSimNetworkFreq)"); }
@@ -675,10 +625,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveLindepAbsWorkTrh"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_PRESOLVE_LINDEP_ABS_WORK_TRH", value_1);
+                    M.Task_put_param("MSK_IPAR_PRESOLVE_LINDEP_ABS_WORK_TRH", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveLindepAbsWorkTrh)"); }
@@ -716,10 +665,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logStorage"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_STORAGE", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_STORAGE", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logStorage)"); }
@@ -737,10 +685,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logCutSecondOpt"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_CUT_SECOND_OPT", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_CUT_SECOND_OPT", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logCutSecondOpt)"); }
@@ -748,9 +695,8 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioMaxNumSolutions"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_MAX_NUM_SOLUTIONS", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_MAX_NUM_SOLUTIONS", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "licenseWait"))
@@ -760,10 +706,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "concurrentPriorityFreeSimplex"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_FREE_SIMPLEX", value_1);
+                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_FREE_SIMPLEX", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (concurrentPriorityFreeSimplex)"); }
@@ -771,10 +716,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logFile"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_FILE", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_FILE", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logFile)"); }
@@ -782,10 +726,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "concurrentPriorityIntpnt"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_INTPNT", value_1);
+                    M.Task_put_param("MSK_IPAR_CONCURRENT_PRIORITY_INTPNT", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (concurrentPriorityIntpnt)"); }
@@ -808,10 +751,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "allocAddQnz"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_ALLOC_ADD_QNZ", value_1);
+                    M.Task_put_param("MSK_IPAR_ALLOC_ADD_QNZ", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (allocAddQnz)"); }
@@ -824,10 +766,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logOptimizer"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_OPTIMIZER", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_OPTIMIZER", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logOptimizer)"); }
@@ -835,17 +776,15 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioMaxNumBranches"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_MAX_NUM_BRANCHES", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_MAX_NUM_BRANCHES", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simPrimalCrash"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_PRIMAL_CRASH", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_PRIMAL_CRASH", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simPrimalCrash)"); }
@@ -863,18 +802,16 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioStrongBranch"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_STRONG_BRANCH", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_STRONG_BRANCH", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simDualPhaseoneMethod"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only, at 10; 11 throws.
-                if (value_1 <= 10)
+                if (value <= 10)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_DUAL_PHASEONE_METHOD", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_DUAL_PHASEONE_METHOD", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simDualPhaseoneMethod)"); }
@@ -882,11 +819,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simInteger"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only, at 10.
-                if (value_1 <= 10)
+                if (value <= 10)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_INTEGER", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_INTEGER", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simInteger)"); }
@@ -899,11 +835,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simPrimalRestrictSelection"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only, at 100; 101 throws.
-                if (value_1 <= 100)
+                if (value <= 100)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_PRIMAL_RESTRICT_SELECTION", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_PRIMAL_RESTRICT_SELECTION", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simPrimalRestrictSelection)"); }
@@ -916,9 +851,8 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "maxNumWarnings"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MAX_NUM_WARNINGS", value_1);
+                M.Task_put_param("MSK_IPAR_MAX_NUM_WARNINGS", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "licenseSuppressExpireWrns"))
@@ -933,10 +867,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logExpand"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_EXPAND", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_EXPAND", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logExpand)"); }
@@ -944,11 +877,10 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioFeaspumpLevel"))
             {
-                int value_1 = (System.Int32)value;
                 // Upper limit only: 3 is written and 4 throws.
-                if (value_1 <= 3)
+                if (value <= 3)
                 {
-                    M.Task_put_param("MSK_IPAR_MIO_FEASPUMP_LEVEL", value_1);
+                    M.Task_put_param("MSK_IPAR_MIO_FEASPUMP_LEVEL", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioFeaspumpLevel)"); }
@@ -956,10 +888,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logResponse"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_RESPONSE", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_RESPONSE", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logResponse)"); }
@@ -967,10 +898,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "log"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (log)"); }
@@ -983,10 +913,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "numThreads"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_NUM_THREADS", value_1);
+                    M.Task_put_param("MSK_IPAR_NUM_THREADS", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (numThreads)"); }
@@ -994,10 +923,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logCheckConvexity"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_CHECK_CONVEXITY", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_CHECK_CONVEXITY", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logCheckConvexity)"); }
@@ -1005,10 +933,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simDualCrash"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_SIM_DUAL_CRASH", value_1);
+                    M.Task_put_param("MSK_IPAR_SIM_DUAL_CRASH", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simDualCrash)"); }
@@ -1016,10 +943,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "logHead"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_LOG_HEAD", value_1);
+                    M.Task_put_param("MSK_IPAR_LOG_HEAD", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (logHead)"); }
@@ -1037,10 +963,9 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntFactorMethod"))
             {
-                int value_1 = (System.Int32)value;
-                if (0 <= value_1)
+                if (0 <= value)
                 {
-                    M.Task_put_param("MSK_IPAR_INTPNT_FACTOR_METHOD", value_1);
+                    M.Task_put_param("MSK_IPAR_INTPNT_FACTOR_METHOD", value);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntFactorMethod)"); }
@@ -1048,9 +973,8 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioMaxNumRelaxs"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_MAX_NUM_RELAXS", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_MAX_NUM_RELAXS", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "solFilterKeepBasic"))
@@ -1060,9 +984,8 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioHeuristicLevel"))
             {
-                int value_1 = (System.Int32)value;
                 // No range check.
-                M.Task_put_param("MSK_IPAR_MIO_HEURISTIC_LEVEL", value_1);
+                M.Task_put_param("MSK_IPAR_MIO_HEURISTIC_LEVEL", value);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioKeepBasis"))
@@ -1077,31 +1000,31 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "lowerObjCutFiniteTrh"))
             {
-                // From here on every key is a DPAR one and value_1 is a double. Every Int32
+                // From here on every key is a DPAR one and dvalue is value as a double. Every Int32
                 // converts to double exactly, e.g. 7 becomes 7.0. The bounds below are decimals,
                 // but they are only ever compared with whole numbers, so each one works out to a
                 // whole-number limit.
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check here. Any integer, negative or int.MaxValue, is written as a
                 // double.
-                M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT_FINITE_TRH", value_1);
+                M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT_FINITE_TRH", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioMaxTime"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check; the converted value is written as is.
-                M.Task_put_param("MSK_DPAR_MIO_MAX_TIME", value_1);
+                M.Task_put_param("MSK_DPAR_MIO_MAX_TIME", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "basisTolS"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // For a whole-number input, 1.0E-9 <= value holds only from 1 upward: 0 becomes
                 // 0.0 and throws, while 1 becomes 1.0 and is written.
-                if (1.0E-9 <= value_1)
+                if (1.0E-9 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_BASIS_TOL_S", value_1);
+                    M.Task_put_param("MSK_DPAR_BASIS_TOL_S", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (basisTolS)"); }
@@ -1109,11 +1032,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveTolS"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // 0.0 <= value: 0 is written and -1 throws. No upper limit applies.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_S", value_1);
+                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_S", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveTolS)"); }
@@ -1121,19 +1044,19 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "upperObjCut"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check; any integer is written as a double.
-                M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT", value_1);
+                M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntCoTolDfeas"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // value <= 1.0 accepts 1 and every integer below it, negatives included, with no
                 // lower limit; 2 throws.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_DFEAS", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_DFEAS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntCoTolDfeas)"); }
@@ -1141,11 +1064,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolAbsGap"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only; -1 throws.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_GAP", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_GAP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolAbsGap)"); }
@@ -1153,17 +1076,17 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "upperObjCutFiniteTrh"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check.
-                M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT_FINITE_TRH", value_1);
+                M.Task_put_param("MSK_DPAR_UPPER_OBJ_CUT_FINITE_TRH", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolAbsRelaxInt"))
             {
-                double value_1 = (System.Double)value;
-                if (1.0E-9 <= value_1)
+                double dvalue = value;
+                if (1.0E-9 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_RELAX_INT", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_ABS_RELAX_INT", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolAbsRelaxInt)"); }
@@ -1171,11 +1094,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "anaSolInfeasTol"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_ANA_SOL_INFEAS_TOL", value_1);
+                    M.Task_put_param("MSK_DPAR_ANA_SOL_INFEAS_TOL", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (anaSolInfeasTol)"); }
@@ -1183,11 +1106,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolMaxCutFracRhs"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only: 1, 0 and negatives are written, and 2 throws.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_MAX_CUT_FRAC_RHS", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_MAX_CUT_FRAC_RHS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolMaxCutFracRhs)"); }
@@ -1195,11 +1118,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolRelDualBoundImprovement"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only: 1 is the largest integer written, and there is no lower limit.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_REL_DUAL_BOUND_IMPROVEMENT", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_REL_DUAL_BOUND_IMPROVEMENT", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolRelDualBoundImprovement)"); }
@@ -1207,18 +1130,18 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioHeuristicTime"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check.
-                M.Task_put_param("MSK_DPAR_MIO_HEURISTIC_TIME", value_1);
+                M.Task_put_param("MSK_DPAR_MIO_HEURISTIC_TIME", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveTolX"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_X", value_1);
+                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_X", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveTolX)"); }
@@ -1226,11 +1149,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioNearTolRelGap"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_REL_GAP", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_REL_GAP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioNearTolRelGap)"); }
@@ -1238,11 +1161,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolMinCutFracRhs"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only: 2 throws, while 1 and below are written.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_MIN_CUT_FRAC_RHS", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_MIN_CUT_FRAC_RHS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolMinCutFracRhs)"); }
@@ -1250,11 +1173,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveTolRelLindep"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_REL_LINDEP", value_1);
+                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_REL_LINDEP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveTolRelLindep)"); }
@@ -1262,11 +1185,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simplexAbsTolPiv"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // With whole numbers, 1.0E-12 <= value means at least 1; 0 throws.
-                if (1.0E-12 <= value_1)
+                if (1.0E-12 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_SIMPLEX_ABS_TOL_PIV", value_1);
+                    M.Task_put_param("MSK_DPAR_SIMPLEX_ABS_TOL_PIV", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simplexAbsTolPiv)"); }
@@ -1274,12 +1197,12 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolDsafe"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // 0.0001 <= value rules out 0 and all negatives, so the smallest integer accepted
                 // is 1.
-                if (0.0001 <= value_1)
+                if (0.0001 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_DSAFE", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_DSAFE", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolDsafe)"); }
@@ -1287,11 +1210,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolInfeas"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_INFEAS", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_INFEAS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolInfeas)"); }
@@ -1299,18 +1222,18 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "optimizerMaxTime"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check; negatives are written too.
-                M.Task_put_param("MSK_DPAR_OPTIMIZER_MAX_TIME", value_1);
+                M.Task_put_param("MSK_DPAR_OPTIMIZER_MAX_TIME", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolFeas"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_FEAS", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_FEAS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolFeas)"); }
@@ -1318,11 +1241,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioRelAddCutLimited"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // value <= 2.0 accepts 2 and every integer below it, negatives included; 3 throws.
-                if (value_1 <= 2.0)
+                if (dvalue <= 2.0)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_REL_ADD_CUT_LIMITED", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_REL_ADD_CUT_LIMITED", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioRelAddCutLimited)"); }
@@ -1330,11 +1253,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolMuRed"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1; negatives pass.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_MU_RED", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_MU_RED", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolMuRed)"); }
@@ -1342,11 +1265,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntCoTolMuRed"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_MU_RED", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_MU_RED", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntCoTolMuRed)"); }
@@ -1354,11 +1277,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntCoTolRelGap"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_REL_GAP", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_REL_GAP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntCoTolRelGap)"); }
@@ -1366,26 +1289,26 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "lowerObjCut"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check.
-                M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT", value_1);
+                M.Task_put_param("MSK_DPAR_LOWER_OBJ_CUT", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioDisableTermTime"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // No range check.
-                M.Task_put_param("MSK_DPAR_MIO_DISABLE_TERM_TIME", value_1);
+                M.Task_put_param("MSK_DPAR_MIO_DISABLE_TERM_TIME", dvalue);
                 return;
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolRelStep"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // For a whole-number input, the largest value that passes value <= 0.999999 is 0.
                 // An input of 1 becomes 1.0 and throws, and every negative integer is accepted.
-                if (value_1 <= 0.999999)
+                if (dvalue <= 0.999999)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_STEP", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_STEP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolRelStep)"); }
@@ -1393,11 +1316,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolX"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_X", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_X", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolX)"); }
@@ -1405,12 +1328,12 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "simLuTolRelPiv"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // As with intpntTolRelStep, whole numbers pass only up to 0; 1 throws and
                 // negatives are written.
-                if (value_1 <= 0.999999)
+                if (dvalue <= 0.999999)
                 {
-                    M.Task_put_param("MSK_DPAR_SIM_LU_TOL_REL_PIV", value_1);
+                    M.Task_put_param("MSK_DPAR_SIM_LU_TOL_REL_PIV", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (simLuTolRelPiv)"); }
@@ -1418,11 +1341,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolStepSize"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1; 2 throws.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_STEP_SIZE", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_STEP_SIZE", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolStepSize)"); }
@@ -1430,11 +1353,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolPfeas"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_PFEAS", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_PFEAS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolPfeas)"); }
@@ -1442,11 +1365,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "basisRelTolS"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_BASIS_REL_TOL_S", value_1);
+                    M.Task_put_param("MSK_DPAR_BASIS_REL_TOL_S", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (basisRelTolS)"); }
@@ -1454,11 +1377,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveTolAbsLindep"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_ABS_LINDEP", value_1);
+                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_ABS_LINDEP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveTolAbsLindep)"); }
@@ -1466,11 +1389,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntCoTolInfeas"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_INFEAS", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_INFEAS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntCoTolInfeas)"); }
@@ -1478,12 +1401,12 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioRelGapConst"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // 1.0E-15 <= value leaves 1 as the smallest accepted integer; 0 and negatives
                 // throw.
-                if (1.0E-15 <= value_1)
+                if (1.0E-15 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_REL_GAP_CONST", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_REL_GAP_CONST", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioRelGapConst)"); }
@@ -1491,11 +1414,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "presolveTolAij"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Same as mioRelGapConst: 1 is the smallest integer written.
-                if (1.0E-15 <= value_1)
+                if (1.0E-15 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_AIJ", value_1);
+                    M.Task_put_param("MSK_DPAR_PRESOLVE_TOL_AIJ", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (presolveTolAij)"); }
@@ -1503,11 +1426,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioMaxTimeAprxOpt"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only; -1 throws.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_MAX_TIME_APRX_OPT", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_MAX_TIME_APRX_OPT", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioMaxTimeAprxOpt)"); }
@@ -1515,12 +1438,12 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolPath"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // 0.9999 is below 1, so the largest whole number accepted is 0; 1 throws and
                 // negatives pass.
-                if (value_1 <= 0.9999)
+                if (dvalue <= 0.9999)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_PATH", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_PATH", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolPath)"); }
@@ -1528,11 +1451,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "basisTolX"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // As with basisTolS, 0 throws and 1 passes.
-                if (1.0E-9 <= value_1)
+                if (1.0E-9 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_BASIS_TOL_X", value_1);
+                    M.Task_put_param("MSK_DPAR_BASIS_TOL_X", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (basisTolX)"); }
@@ -1540,11 +1463,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolRelGap"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // 1.0E-14 <= value means 1 or more for an integer input.
-                if (1.0E-14 <= value_1)
+                if (1.0E-14 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_GAP", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_REL_GAP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolRelGap)"); }
@@ -1552,11 +1475,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolPsafe"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Same effect as intpntTolDsafe: 0 throws and 1 is the smallest value written.
-                if (0.0001 <= value_1)
+                if (0.0001 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_PSAFE", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_PSAFE", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolPsafe)"); }
@@ -1564,12 +1487,12 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntCoTolNearRel"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // This bound is a lower one. 1 is the smallest integer written, 0 throws, and
                 // there is no upper limit up to int.MaxValue.
-                if (1.0 <= value_1)
+                if (1.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_NEAR_REL", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_NEAR_REL", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntCoTolNearRel)"); }
@@ -1577,11 +1500,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolRelGap"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_REL_GAP", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_REL_GAP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolRelGap)"); }
@@ -1589,11 +1512,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntTolDfeas"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_DFEAS", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_TOL_DFEAS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntTolDfeas)"); }
@@ -1601,11 +1524,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioNearTolAbsGap"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_ABS_GAP", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_NEAR_TOL_ABS_GAP", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioNearTolAbsGap)"); }
@@ -1613,11 +1536,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "mioTolRelRelaxInt"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Lower bound 0 only.
-                if (0.0 <= value_1)
+                if (0.0 <= dvalue)
                 {
-                    M.Task_put_param("MSK_DPAR_MIO_TOL_REL_RELAX_INT", value_1);
+                    M.Task_put_param("MSK_DPAR_MIO_TOL_REL_RELAX_INT", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (mioTolRelRelaxInt)"); }
@@ -1625,11 +1548,11 @@ namespace evnerel.fusion
             }
             if (evnerel.fusion.Utils.Tools.Equals(name, "intpntCoTolPfeas"))
             {
-                double value_1 = (System.Double)value;
+                double dvalue = value;
                 // Upper bound only, at 1; 2 throws.
-                if (value_1 <= 1.0)
+                if (dvalue <= 1.0)
                 {
-                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_PFEAS", value_1);
+                    M.Task_put_param("MSK_DPAR_INTPNT_CO_TOL_PFEAS", dvalue);
                 }
                 else
                 { throw new ParameterError("Invalid value for parameter (intpntCoTolPfeas)"); }
