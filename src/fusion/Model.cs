@@ -58,11 +58,11 @@ private void Natvarmap_ensure(int num)
       newsize = Natvarmap_num+num; 
     long[] idxn = new long[newsize];
     Tools.Arraycopy(Natvarmap_idx,0,idxn,0,Natvarmap_num);
-    ModelVariable[] idvn = new ModelVariable[newsize];
+    ModelVariable[] varn = new ModelVariable[newsize];
     for (int k = 0, ksize = Natvarmap_num; k < ksize; ++k)
-      idvn[k] = Natvarmap_Var[k];
+      varn[k] = Natvarmap_Var[k];
     // Both arrays are swapped together so they keep the same length.
-    Natvarmap_idx = idxn; Natvarmap_Var = idvn;
+    Natvarmap_idx = idxn; Natvarmap_Var = varn;
   } 
 }
 private AccSolutionStatus Acceptable_sol;
@@ -315,7 +315,7 @@ private Constraint Sdptrilcon(string name,
 
                 int dim = Task_barvardim(mid2);
                 int mat = Task_append_barmatrix(dim,j2,p2,v2);
-                Task_putbaraij((int)(reordSubj[k]+coni),
+                Task_putbaraij(reordSubj[k]+coni,
                                 mid2, mat);
               }
             }
@@ -323,7 +323,7 @@ private Constraint Sdptrilcon(string name,
         }
 
         // append constraints for X>= 0
-        int mattmp = Task_append_barvar(n,m);
+        int slackbarvar = Task_append_barvar(n,m);
         {
           int[] gr = new int[1],
                 gc = new int[1];
@@ -342,7 +342,7 @@ private Constraint Sdptrilcon(string name,
                 // Packed row of entry (k1,k2) in block k. For n=3, k=1, k1=2, k2=1 this is 6+3+1 =
                 // 10, the same layout as reordSubj.
                 int conix = k*n*(n+1)/2 + k1*(k1+1)/2 + k2;
-                Task_putbaraij(coni+conix, mattmp+k, matid);
+                Task_putbaraij(coni+conix, slackbarvar+k, matid);
               }
             }
         }
@@ -363,7 +363,7 @@ private Constraint Sdptrilcon(string name,
               }
 
           for (int i1 = 0, i1size = m; i1 < i1size; ++i1)
-            Task_barvar_name(mattmp+i1,
+            Task_barvar_name(slackbarvar+i1,
                               namebuf.Clear().A(name).A("[").A(i1).A("].coneslack").ToString());
         }
 
@@ -376,7 +376,7 @@ private Constraint Sdptrilcon(string name,
 
         constr = new PSDConstraint(this,name,
                                     shp,Tools.Range(coni,conu), 
-                                    n,mattmp,m,
+                                    n,slackbarvar,m,
                                     ptrrow, zcolj, zcof, xbfixvec,
                                     null,null,null );
 
@@ -639,7 +639,7 @@ End Model::Nonsym_sdpconstraint
 /*---------------------------------
 Start Model::Constraint   
 ---------------------------------*/
-// Semdi-definite contraint function
+// Semidefinite constraint function
 private Constraint Constraint_(string name, Expression expr, PSDDomain dom)
 {
     // IsPSD symmetrizes the expression first. IsTrilPSD uses only the given lower-triangular
@@ -820,13 +820,12 @@ private Constraint Constraint_(string name, Set shp, Expression expr, Domain dom
     try
     {
       // allocate linear constraint
-      int N_r = N;
-      int coni = this.Task_append_con(N_r);
-      int conu = coni+N_r;
+      int coni = this.Task_append_con(N);
+      int conu = coni+N;
       if (name != null)
       {
           StringBuffer namebuf = new StringBuffer();
-          for (int i1 = 0, isize = N_r; i1 < isize; ++i1)
+          for (int i1 = 0, isize = N; i1 < isize; ++i1)
           {
               namebuf.Clear().A(name).A("[").A(i1).A("]");
               Task_con_name(i1+coni,namebuf.ToString());
@@ -1197,13 +1196,12 @@ private Constraint Constraint_(string name, Set shp, Expression expr, RangeDomai
     try
     {                  
         // allocate linear constraint
-        int N_r = N;
-        int coni = this.Task_append_con(N_r);
-        int conu = coni+N_r;
+        int coni = this.Task_append_con(N);
+        int conu = coni+N;
         if (name != null)
         {
             StringBuffer namebuf = new StringBuffer();
-            for (int i1 = 0, isize = N_r; i1 < isize; ++i1)
+            for (int i1 = 0, isize = N; i1 < isize; ++i1)
             {
                 namebuf.Clear().A(name).A("[").A(i1).A("]");
                 Task_con_name(i1+coni,namebuf.ToString());
@@ -1845,7 +1843,7 @@ public virtual Variable Variable(string name, int n, int m,
 public virtual Variable Variable(string name,
                                   PSDDomain dom)
 {
-    return this.Variable_(name,(Set)null,dom); 
+    return this.Variable_(name,null,dom); 
 }
 public virtual Variable Variable(int n, 
                                   PSDDomain dom)
@@ -1859,7 +1857,7 @@ public virtual Variable Variable(int n, int m,
 }
 public virtual Variable Variable(PSDDomain dom)
 {
-    return this.Variable_(null,(Set)null,dom); 
+    return this.Variable_(null,null,dom); 
 }
 /*---------------------------------
 End Model::Variable (DenseForms)    
@@ -2175,20 +2173,20 @@ Start Model::Objective
         int dnz = 0,
             notdnz = 0;
         int[] i = null, j = null, p = null;
-        int StartSubj = e.Subj.Length;
-        i = new int[StartSubj];
-        j = new int[StartSubj];
-        p = new int[StartSubj];
+        int varnnz = e.Subj.Length;
+        i = new int[varnnz];
+        j = new int[varnnz];
+        p = new int[varnnz];
 
-        for (int k = 0, ksize = StartSubj; k < ksize; ++k)
+        for (int k = 0, ksize = varnnz; k < ksize; ++k)
           e.X.Inst(e.Subj[k],k, i,j,p);
 
         notdnz = 0;
-        for (int k = 0, ksize = StartSubj; k < ksize; ++k)
+        for (int k = 0, ksize = varnnz; k < ksize; ++k)
           if (i[k] >= 0)
             notdnz++;
 
-        dnz  = (StartSubj - notdnz);
+        dnz  = (varnnz - notdnz);
         if (notdnz > 0)
           Subj = new int[notdnz];
 
@@ -2213,15 +2211,15 @@ Start Model::Objective
             }
         }
 
-        double barfix = 0.0;
+        double cfix = 0.0;
         if (e.Bfix != null)
-          barfix = e.Bfix[0];
+          cfix = e.Bfix[0];
 
         // The linear part and constant are set first. Semidefinite terms are then added one matrix
         // per semidefinite variable.
         Task_putobjective((sense == ObjectiveSense.Maximize),
                           Subj, Cof,
-                          barfix);
+                          cfix);
 
         if (dnz > 0)
         {
