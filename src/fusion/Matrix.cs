@@ -1,6 +1,5 @@
 using System;
 using evnerel.fusion.Utils;
-using SysMath = System.Math;
 
 namespace evnerel.fusion
 {
@@ -417,7 +416,7 @@ namespace evnerel.fusion
       Data = new double[dimi_*dimj_];
       
       for (int i = 0,len_i=Data.Length;i<len_i;++i) Data[i] = value_;
-      Nnz = (int)(dimi_*dimj_);
+      Nnz = dimi_*dimj_;
     }
 
     /// <summary>
@@ -454,7 +453,7 @@ namespace evnerel.fusion
     }
 
     public DenseMatrix (int dimi_, int dimj_, double[] cof) : base (dimi_, dimj_) {
-      Nnz = (int)(dimi_*dimj_);
+      Nnz = dimi_*dimj_;
       Data = new double[dimi_*dimj_];
 
       Tools.Arraycopy(cof,0,Data,0,(dimi_*dimj_));

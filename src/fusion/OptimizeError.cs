@@ -1,5 +1,4 @@
 using System;
-using SysMath = System.Math;
 using evnerel.fusion.Utils;
 using evnerel;
 namespace evnerel.fusion

@@ -274,7 +274,7 @@ namespace evnerel.fusion
     /// <summary>
     /// Multi-dimensional starts-stops range
     /// </summary>
-    public NDSet (Int32[] startx,Int32[] stopx) : base(startx.Length,sumdims (startx,stopx)) {
+    public NDSet (Int32[] startx,Int32[] stopx) : base(startx.Length,proddims (startx,stopx)) {
       if (startx.Length != stopx.Length)
         throw new LengthError ("Array lengths do not match.");
 
@@ -297,7 +297,7 @@ namespace evnerel.fusion
     /// <summary>
     /// Multi-dimensional range with first element having 0 indices.
     /// </summary>
-    public NDSet (Int32[] sizes) : base(sizes.Length,sumdims (sizes)) {
+    public NDSet (Int32[] sizes) : base(sizes.Length,proddims (sizes)) {
       Start = Tools.Makevector (0, sizes.Length);
       Stop = new Int32[Nd];
       Strides = new Int64[Nd];
@@ -332,7 +332,7 @@ namespace evnerel.fusion
     /// Returns the product of the extents and rejects mismatched or reversed bounds. Example:
     /// starts {0,1} and stops {2,4} give 2*3 = 6. A zero extent gives 0.
     /// </summary>
-    static long sumdims (Int32[] startx,Int32[] stopx) {
+    static long proddims (Int32[] startx,Int32[] stopx) {
       if (startx.Length != stopx.Length)
         throw new SetDefinitionError ("invalid range arrays");
 
@@ -345,7 +345,7 @@ namespace evnerel.fusion
       return nelm;
     }
 
-    static long sumdims (Int32[] stopx) {
+    static long proddims (Int32[] stopx) {
       long nelm = 1L;
       for (int i=0,len_i=stopx.Length;i<len_i;++i) {
         if (stopx[i] < 0)
@@ -432,12 +432,6 @@ namespace evnerel.fusion
     /// </summary>
     public override string Getname (long key) {
       if(Nd == 1) {
-        long[] tmpkey = new long[Nd];
-        long t = key;
-        for (int i = 0; i < Nd; ++i) {
-          tmpkey[i] = t / Strides[i];
-          t -= tmpkey[i]*Strides[i];
-        }
         StringBuffer sb = new StringBuffer();
         sb.A((double)(key + Start[0]));
         return sb.ToString();
