@@ -184,9 +184,9 @@ namespace evnerel
                                                 out IntPtr sch);
 	}
 
-    /*-------------------------------*/
-    /* PROBLEM ANALYIS API FUNCTIONS */
-    /*-------------------------------*/
+    /*--------------------------------*/
+    /* PROBLEM ANALYSIS API FUNCTIONS */
+    /*--------------------------------*/
 	public partial class Task : IDisposable
 	{
 	    /// <summary>
